@@ -1,0 +1,9 @@
+namespace SevenZip
+{
+	using System;
+
+	class DataErrorException : ApplicationException
+	{
+		public DataErrorException(): base("Data Error") {}
+	}
+}

@@ -1,0 +1,9 @@
+namespace SevenZip
+{
+	using System;
+
+	class InvalidParamException : ApplicationException
+	{
+		public InvalidParamException(): base("Invalid Parameter") {}
+	}
+}
