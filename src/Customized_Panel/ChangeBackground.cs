@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Customized_Panel.Global_Data;
 using Customized_Panel.Global_Data.ToolClass;
 using Customized_Panel.Properties;
+using Key = Customized_Panel.Global_Data.Key;
 
 namespace Customized_Panel
 {

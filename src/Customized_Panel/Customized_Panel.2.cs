@@ -10,6 +10,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Customized_Panel.Global_Data;
+using Key = Customized_Panel.Global_Data.Key;
 
 namespace Customized_Panel
 {

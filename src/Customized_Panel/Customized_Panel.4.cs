@@ -4,12 +4,7 @@ namespace Customized_Panel
     {
         //畫圖片工具雙擊, ex:畫圓,在圖片上按下數次,圖片上會有數個圓,
         //                   改為雙擊時滑鼠一次,圖片就加入一個圓
-        public static bool PaintToolDoubleClick = false;
         //=======================畫圖工具變數=======================//
-        public static System.Drawing.Color PenBorderColor = System.Drawing.Color.Black;   //畫筆外框色
-        public static int PenBorderWidth = 1;                                              //畫筆外框線寬
-        public static bool BrushIsFill = false;                                            //是否為填滿色
-        public static System.Drawing.Color BrushFillColor = System.Drawing.Color.Black;    //標靶填充色
 
         /// <summary>
         /// A second, independent set of outline and fill settings; changing these never alters the
@@ -25,7 +20,6 @@ namespace Customized_Panel
         /// Static and readonly so every instance of this form shares one lock object for access to
         /// the current panel.
         /// </summary>
-        private static readonly object CurrentPanel_Lock = new object();   //鎖定CurrentPanel
 
     }
 }

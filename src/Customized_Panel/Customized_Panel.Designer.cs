@@ -1,11 +1,3 @@
-using Customized_Panel.Dialogs;
-using Customized_Panel.Dialogs.Standard;
-using Customized_Panel.library;
-using Customized_Panel.library.Enums;
-using Customized_Panel.library.Panels;
-using Customized_Panel.Sample_File;
-using Customized_Panel.Touch_Panel_Paint_Tools.Utility_Forms;
-using dravaTor.Graph;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

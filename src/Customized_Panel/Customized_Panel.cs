@@ -1,4 +1,3 @@
-using Customized_Panel.Templates;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,10 +7,9 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Customized_Panel.lib;
+using Registry = Customized_Panel.Global_Data.Key.Registry;
 using dravaTor.Controls;
 using System.Diagnostics;
-using Customized_Panel.DataGridViewNumericUpDownElements;
 using System.Collections;
 using Customized_Panel.Global_Data;
 
@@ -546,10 +544,10 @@ namespace Customized_Panel
             // The undo/redo history must be initialised before CreateCurrentPanel builds the
             // canvas from its current state.
             Global_Data.UndoRedo.Init();
-            Global_Data.Global.doubleBufferedPanel = Global_Data.UndoRedo.CreateCurrentPanel();
+            global::Customized_Panel.Global.doubleBufferedPanel = Global_Data.UndoRedo.CreateCurrentPanel();
             // The canvas is hosted inside this container, not placed on the form directly.
             // Global.doubleBufferedPanel keeps the reference other code draws on.
-            panel_doubleBufferedPanelContainer.Controls.Add(Global_Data.Global.doubleBufferedPanel);
+            panel_doubleBufferedPanelContainer.Controls.Add(global::Customized_Panel.Global.doubleBufferedPanel);
         }
     }
 }

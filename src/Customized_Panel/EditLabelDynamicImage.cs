@@ -9,6 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using Customized_Panel.Global_Data;
 using Customized_Panel.Global_Data.ToolClass;
+using Key = Customized_Panel.Global_Data.Key;
 
 namespace Customized_Panel
 {

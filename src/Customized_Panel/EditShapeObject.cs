@@ -4,6 +4,7 @@ using System;
 using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
+using ObjectStructure = Customized_Panel.Global_Data.ObjectStructure;
 
 namespace Customized_Panel
 {

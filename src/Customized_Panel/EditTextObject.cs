@@ -9,6 +9,8 @@ using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.Globalization;
 using System.Windows.Forms;
+using Key = Customized_Panel.Global_Data.Key;
+using ToolClass = Customized_Panel.Global_Data.ToolClass;
 
 namespace Customized_Panel
 {

@@ -2,7 +2,7 @@ using Customized_Panel.Global_Data;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using static Customized_Panel.Global_Data.ObjectStructure;
+using Customized_Panel.Global_Data.ObjectStructure;
 using Customized_Panel.MainView.Label;
 
 namespace Customized_Panel.Global_Data

@@ -3,14 +3,9 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System;
 using System.Globalization;
-using Scripting;
-using Customized_Panel.Other_Uc_Files;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using Customized_Panel.MainView;
-using Customized_Panel.Windows_Form;
-using Scripting.Syntax;
-using Customized_Panel.Windows_Form.PropertyForm;
 
 namespace Customized_Panel.Global_Data {
     public partial class ViewObject : Panel {
@@ -216,7 +211,7 @@ namespace Customized_Panel.Global_Data {
                 // Types up to LastIdxOfBarcode, plus 44–47, honour the Option5 alignment. Every
                 // other barcode type takes the else branch, which ignores alignment and uses only
                 // rotation.
-                if(((LabelBarcodeObjectStructure)baseObjectStructure).BarcodeType <= Customized_Panel.MainView.Label.TSPLBarcodeDatas.LastIdxOfBarcode ||
+                if(((LabelBarcodeObjectStructure)baseObjectStructure).BarcodeType <= global::Customized_Panel.MainView.Label.TSPLBarcodeDatas.LastIdxOfBarcode ||
                     ((LabelBarcodeObjectStructure)baseObjectStructure).BarcodeType == 44 ||
                     ((LabelBarcodeObjectStructure)baseObjectStructure).BarcodeType == 45 ||
                     ((LabelBarcodeObjectStructure)baseObjectStructure).BarcodeType == 46 ||

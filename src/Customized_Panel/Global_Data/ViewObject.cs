@@ -299,7 +299,7 @@ namespace Customized_Panel.Global_Data
                     }
                 }
             }
-            (Program.MainForm as Customized_Panel).SetCurrentPixel_Panel("         " + Convert.ToInt32(((Location.X + p.X) / ((DoubleBufferedPanel)Parent).Ratio)).ToString() + ", " + Convert.ToInt32(((Location.Y + p.Y) / ((DoubleBufferedPanel)Parent).Ratio)).ToString() + " " + global::Customized_Panel.Global_Data.Global.language_data["Pixel"].ToString());
+            (Program.MainForm as Customized_Panel).SetCurrentPixel_Panel("         " + Convert.ToInt32(((Location.X + p.X) / ((DoubleBufferedPanel)Parent).Ratio)).ToString() + ", " + Convert.ToInt32(((Location.Y + p.Y) / ((DoubleBufferedPanel)Parent).Ratio)).ToString() + " " + global::Customized_Panel.Global.language_data["Pixel"].ToString());
         }
         //假如是shape的話 要確認有沒有點擊在線上
         private bool IsOnLine(Point p)

@@ -7,6 +7,7 @@ using System.Drawing.Imaging;
 using Customized_Panel.Global_Data;
 using Customized_Panel.Global_Data.ObjectStructure;
 using Customized_Panel.Global_Data.ToolClass;
+using Key = Customized_Panel.Global_Data.Key;
 
 namespace Customized_Panel.ToolBoxControl
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using MessageBox = System.Windows.Forms.MessageBox;
-using static Customized_Panel.Global_Data.ObjectStructure;
+using Customized_Panel.Global_Data.ObjectStructure;
 using static System.Windows.Forms.DataFormats;
 using Customized_Panel.MainView.Both;
 using static System.Net.Mime.MediaTypeNames;

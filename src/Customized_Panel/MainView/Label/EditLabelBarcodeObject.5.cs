@@ -4,98 +4,11 @@ using System.Globalization;
 using System.Windows.Forms;
 using Customized_Panel.Global_Data;
 using Customized_Panel.Global_Data.ObjectStructure;
-using Customized_Panel.Label.Class;
 
 namespace Customized_Panel.MainView.Label
 {
     public partial class EditLabelBarcodeObject : Form
     {
-        /// <summary>
-        /// Every write looks the object up again through UndoRedo by this id rather than keeping a
-        /// reference.
-        /// </summary>
-        private long ObjectID;
-        /// <summary>
-        /// While false, the change handlers skip their writes to the object and their preview
-        /// refreshes.
-        /// </summary>
-        private bool IsInit = false;
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.RadioButton radioButton_Formula;
-        private System.Windows.Forms.ComboBox comboBox_Formula;
-        private System.Windows.Forms.RadioButton radioButton_RTC;
-        private System.Windows.Forms.ComboBox comboBox_RTC;
-        private System.Windows.Forms.ComboBox comboBox_VAL;
-        private System.Windows.Forms.ComboBox comboBox_STR;
-        private System.Windows.Forms.RadioButton radioButton_VAL;
-        private System.Windows.Forms.RadioButton radioButton_STR;
-        private System.Windows.Forms.RadioButton radioButton_FixedText;
-        private System.Windows.Forms.TextBox textBox_TextContent;
-        private System.Windows.Forms.ComboBox comboBox_Barcode_HR;
-        private System.Windows.Forms.ComboBox comboBox_Rotate;
-        private System.Windows.Forms.ComboBox comboBox_Barcode_NW;
-        private System.Windows.Forms.TextBox textBox_X;
-        private System.Windows.Forms.TextBox textBox_Y;
-        private System.Windows.Forms.TextBox textBox_PreviewText;
-        private System.Windows.Forms.ComboBox comboBox_BarcodeType;
-        private System.Windows.Forms.ComboBox comboBox_COUNTER;
-        private System.Windows.Forms.RadioButton radioButton_COUNTER;
-        private System.Windows.Forms.TabControl tabControl_Barcode;
-        private System.Windows.Forms.TextBox textBox_Barcode_Height;
-        private System.Windows.Forms.ComboBox comboBox_Barcode_NWMulti;
-        private System.Windows.Forms.TextBox textBox_TLC39_Code39Height;
-        private System.Windows.Forms.ComboBox comboBox_TLC39_Code39NWMulti;
-        private System.Windows.Forms.ComboBox comboBox_TLC39_Code39NW;
-        private System.Windows.Forms.ComboBox comboBox_TLC39_MPDFCellHeight;
-        private System.Windows.Forms.ComboBox comboBox_TLC39_MPDFCellWidth;
-        private System.Windows.Forms.ComboBox comboBox_AZTEC_OutputtobeReversed;
-        private System.Windows.Forms.ComboBox comboBox_AZTEC_Flag;
-        private System.Windows.Forms.ComboBox comboBox_AZTEC_NumberofSymbols;
-        private System.Windows.Forms.ComboBox comboBox_AZTEC_ErrorControl;
-        private System.Windows.Forms.ComboBox comboBox_AZTEC_MenuSymbol;
-        private System.Windows.Forms.ComboBox comboBox_AZTEC_ModuleSize;
-        private System.Windows.Forms.ComboBox comboBox_MPDF417_NumberofColumns;
-        private System.Windows.Forms.TextBox textBox_QRCode_Area;
-        private System.Windows.Forms.ComboBox comboBox_QRCode_DataInputMode;
-        private System.Windows.Forms.ComboBox comboBox_QRCode_Mask;
-        private System.Windows.Forms.ComboBox comboBox_QRCode_ElementModuleSize;
-        private System.Windows.Forms.ComboBox comboBox_QRCode_Model;
-        private System.Windows.Forms.ComboBox comboBox_QRCode_ECCLevel;
-        private System.Windows.Forms.ComboBox comboBox_DMATRIX_ElementModuleSize;
-        private System.Windows.Forms.ComboBox comboBox_DMATRIX_ESCC;
-        private System.Windows.Forms.TextBox textBox_DMATRIX_ExpectedWidth;
-        private System.Windows.Forms.TextBox textBox_DMATRIX_ExpectedHeight;
-        private System.Windows.Forms.ComboBox comboBox_DMATRIX_SymbolSize;
-        private System.Windows.Forms.ComboBox comboBox_RSS_SeperatorRowHeight;
-        private System.Windows.Forms.ComboBox comboBox_RSS_ModuleWidth;
-        private System.Windows.Forms.ComboBox comboBox_RSS_SymbologyType;
-        private System.Windows.Forms.TextBox textBox_MAXICODE_PostCode;
-        private System.Windows.Forms.TextBox textBox_MAXICODE_CountryCode;
-        private System.Windows.Forms.TextBox textBox_MAXICODE_ClassOfService;
-        private System.Windows.Forms.Label label_MAXICODE_PostCode;
-        private System.Windows.Forms.Label label_MAXICODE_CountryCode;
-        private System.Windows.Forms.Label label_MAXICODE_ClassOfService;
-        private System.Windows.Forms.ComboBox comboBox_MAXICODE_Mode;
-        private System.Windows.Forms.TextBox textBox_PDF417_MNC;
-        private System.Windows.Forms.TextBox textBox_PDF417_ExpectedHeight;
-        private System.Windows.Forms.TextBox textBox_PDF417_MNR;
-        private System.Windows.Forms.TextBox textBox_PDF417_ExpectedWidth;
-        private System.Windows.Forms.ComboBox comboBox_PDF417_Truncation;
-        private System.Windows.Forms.ComboBox comboBox_PDF417_BarHeight;
-        private System.Windows.Forms.ComboBox comboBox_PDF417_ECCLevel;
-        private System.Windows.Forms.ComboBox comboBox_PDF417_ModuleWidth;
-        private System.Windows.Forms.ComboBox comboBox_CODABLOCK_NarrowModuleWidth;
-        private System.Windows.Forms.ComboBox comboBox_CODABLOCK_RowHeight;
-        private System.Windows.Forms.ComboBox comboBox_MPDF417_ModuleWidth;
-        private System.Windows.Forms.ComboBox comboBox_MPDF417_ModuleHeight;
-        private System.Windows.Forms.Label label_RSS_LineHeight;
-        private System.Windows.Forms.ComboBox comboBox_RSS_LineHeight;
-        private System.Windows.Forms.Label label_LineHeight_Unit;
-        private System.Windows.Forms.Label label_SegmentWidth_Unit;
-        private System.Windows.Forms.Label label_RSS_SegmentWidth;
-        private System.Windows.Forms.ComboBox comboBox_RSS_SegmentWidth;
-        private System.Windows.Forms.ComboBox comboBox_Barcode_Alignment;
-        private System.Windows.Forms.Label label_RTCTimeFormat;
 
         private void textBox_TextContent_TextChanged(object sender, EventArgs e)
         {

@@ -11,6 +11,7 @@ using Customized_Panel.Global_Data;
 using Customized_Panel.Global_Data.ObjectStructure;
 using Customized_Panel.Global_Data.ToolClass;
 using Customized_Panel.MainView.Both;
+using Key = Customized_Panel.Global_Data.Key;
 
 namespace Customized_Panel.MainView.Label
 {

@@ -6,8 +6,8 @@ using System.Windows.Forms;
 //------------------------------------------------------------------------------
 using System.Globalization;
 using Customized_Panel.Global_Data;
+using Key = Customized_Panel.Global_Data.Key;
 //------------------------------------------------------------------------------
-using BasicLibrary;
 //------------------------------------------------------------------------------
 
 namespace Customized_Panel.MainView.Label
@@ -228,20 +228,20 @@ namespace Customized_Panel.MainView.Label
             //------------------------------------------------------------------
             if (comboBox_DPI.SelectedIndex == 0)
             {
-                ((Format.Customized_Panel)Key.Program.MainForm).Set_toolStripDropDownButton_Scale("100%");
+                ((global::Customized_Panel.Customized_Panel)Key.Program.MainForm).Set_toolStripDropDownButton_Scale("100%");
                 Global.printerDPI = 203;
             }
             else if (comboBox_DPI.SelectedIndex == 1)
             {
-                ((Format.Customized_Panel)Key.Program.MainForm).Set_toolStripDropDownButton_Scale("50%");
+                ((global::Customized_Panel.Customized_Panel)Key.Program.MainForm).Set_toolStripDropDownButton_Scale("50%");
                 Global.printerDPI = 300;
             }
             else if (comboBox_DPI.SelectedIndex == 2)
             {
-                ((Format.Customized_Panel)Key.Program.MainForm).Set_toolStripDropDownButton_Scale("25%");
+                ((global::Customized_Panel.Customized_Panel)Key.Program.MainForm).Set_toolStripDropDownButton_Scale("25%");
                 Global.printerDPI = 600;
             }
-            ((Format.Customized_Panel)Key.Program.MainForm).UpdateCurrentPanel(false);
+            ((global::Customized_Panel.Customized_Panel)Key.Program.MainForm).UpdateCurrentPanel(false);
             //------------------------------------------------------------------
             UndoRedo.GetCurrentState().Labels[Global.CurrentLabelIndex].ConfirmCopyState();
             Close();

@@ -11,7 +11,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Customized_Panel.Global_Data;
-using Customized_Panel.MIILabelPrint;
 using Customized_Panel.Properties;
 
 namespace Customized_Panel.MainView.Label

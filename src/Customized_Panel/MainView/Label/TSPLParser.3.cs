@@ -65,7 +65,7 @@ namespace Customized_Panel.MainView.Label
 
                     // Rotation must be exactly one of the four quarter turns written as text, so
                     // "090" or "90.0" is rejected.
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !(tmp_arr[4].Equals("0") || tmp_arr[4].Equals("90") || tmp_arr[4].Equals("180") || tmp_arr[4].Equals("270")) || !Customized_Panel.Global.IsNumeric(tmp_arr[5]) || !Customized_Panel.Global.IsNumeric(tmp_arr[6]))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !(tmp_arr[4].Equals("0") || tmp_arr[4].Equals("90") || tmp_arr[4].Equals("180") || tmp_arr[4].Equals("270")) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[5]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[6]))
                     {
                         sl.Clear();
                         return sl;
@@ -137,7 +137,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !(tmp_arr[6].Equals("0") || tmp_arr[6].Equals("90") || tmp_arr[6].Equals("180") || tmp_arr[6].Equals("270")) || !Customized_Panel.Global.IsNumeric(tmp_arr[7]) || !Customized_Panel.Global.IsNumeric(tmp_arr[8]))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !(tmp_arr[6].Equals("0") || tmp_arr[6].Equals("90") || tmp_arr[6].Equals("180") || tmp_arr[6].Equals("270")) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[7]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[8]))
                     {
                         sl.Clear();
                         return sl;
@@ -182,7 +182,7 @@ namespace Customized_Panel.MainView.Label
                     }
                     else if (tmp_arr.Count == 11)
                     {
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[9]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[9]))
                         {
                             sl.Clear();
                             return sl;
@@ -197,7 +197,7 @@ namespace Customized_Panel.MainView.Label
                     }
                     else if (tmp_arr.Count == 12)
                     {
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[9]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[9]))
                         {
                             sl.Clear();
                             return sl;
@@ -218,7 +218,7 @@ namespace Customized_Panel.MainView.Label
                     }
                     else if (tmp_arr.Count == 13)
                     {
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[9]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[9]))
                         {
                             sl.Clear();
                             return sl;
@@ -257,7 +257,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !(tmp_arr[5].Equals("0") || tmp_arr[5].Equals("1") || tmp_arr[5].Equals("2") || tmp_arr[5].Equals("3")) || !(tmp_arr[6].Equals("0") || tmp_arr[6].Equals("90") || tmp_arr[6].Equals("180") || tmp_arr[6].Equals("270")) || !Customized_Panel.Global.IsNumeric(tmp_arr[7]) || !Customized_Panel.Global.IsNumeric(tmp_arr[8]))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !(tmp_arr[5].Equals("0") || tmp_arr[5].Equals("1") || tmp_arr[5].Equals("2") || tmp_arr[5].Equals("3")) || !(tmp_arr[6].Equals("0") || tmp_arr[6].Equals("90") || tmp_arr[6].Equals("180") || tmp_arr[6].Equals("270")) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[7]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[8]))
                     {
                         sl.Clear();
                         return sl;
@@ -318,7 +318,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !(tmp_arr[3].Equals("0") || tmp_arr[3].Equals("90") || tmp_arr[3].Equals("180") || tmp_arr[3].Equals("270")))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !(tmp_arr[3].Equals("0") || tmp_arr[3].Equals("90") || tmp_arr[3].Equals("180") || tmp_arr[3].Equals("270")))
                     {
                         sl.Clear();
                         return sl;
@@ -331,7 +331,7 @@ namespace Customized_Panel.MainView.Label
                     // 5 is the data, so error control falls back to 0.
                     if (tmp_arr.Count > 5)
                     {
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[4]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[4]))
                         {
                             sl.Clear();
                             return sl;
@@ -341,7 +341,7 @@ namespace Customized_Panel.MainView.Label
                     else { sl.Add("size", "6"); }
                     if (tmp_arr.Count > 6)
                     {
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[5]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[5]))
                         {
                             sl.Clear();
                             return sl;
@@ -371,7 +371,7 @@ namespace Customized_Panel.MainView.Label
                     else { sl.Add("menu", "0"); }
                     if (tmp_arr.Count > 9)
                     {
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[8]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[8]))
                         {
                             sl.Clear();
                             return sl;
@@ -402,7 +402,7 @@ namespace Customized_Panel.MainView.Label
                     }
                     else if (tmp_arr.Count == 12)
                     {
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[tmp_arr.Count - 2]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[tmp_arr.Count - 2]))
                         {
                             sl.Clear();
                             return sl;
@@ -434,7 +434,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !(tmp_arr[3].Equals("0") || tmp_arr[3].Equals("90") || tmp_arr[3].Equals("180") || tmp_arr[3].Equals("270")))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !(tmp_arr[3].Equals("0") || tmp_arr[3].Equals("90") || tmp_arr[3].Equals("180") || tmp_arr[3].Equals("270")))
                     {
                         sl.Clear();
                         return sl;
@@ -443,7 +443,7 @@ namespace Customized_Panel.MainView.Label
                     sl.Add("rotate", tmp_arr[3]);
                     if (tmp_arr.Count > 5)
                     {
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[4]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[4]))
                         {
                             sl.Clear();
                             return sl;
@@ -453,7 +453,7 @@ namespace Customized_Panel.MainView.Label
                     else { sl.Add("height", "8"); }
                     if (tmp_arr.Count > 6)
                     {
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[5]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[5]))
                         {
                             sl.Clear();
                             return sl;
@@ -481,7 +481,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !Customized_Panel.Global.IsNumeric(tmp_arr[4]))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[4]))
                     {
                         sl.Clear();
                         return sl;
@@ -508,7 +508,7 @@ namespace Customized_Panel.MainView.Label
                             // not.
                             if (tmp_arr[i].LastIndexOf("c") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["c"] = tmp_arr[i].Substring(1);
                                 }
@@ -520,7 +520,7 @@ namespace Customized_Panel.MainView.Label
                             }
                             else if (tmp_arr[i].LastIndexOf("x") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["x"] = tmp_arr[i].Substring(1);
                                 }
@@ -532,7 +532,7 @@ namespace Customized_Panel.MainView.Label
                             }
                             else if (tmp_arr[i].LastIndexOf("r") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["rotate"] = tmp_arr[i].Substring(1);
                                 }
@@ -544,7 +544,7 @@ namespace Customized_Panel.MainView.Label
                             }
                             else if (tmp_arr[i].LastIndexOf("a") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["a"] = tmp_arr[i].Substring(1);
                                 }
@@ -554,7 +554,7 @@ namespace Customized_Panel.MainView.Label
                                     return sl;
                                 }
                             }
-                            else if (Customized_Panel.Global.IsNumeric(tmp_arr[i]) && Customized_Panel.Global.IsNumeric(tmp_arr[i + 1]))
+                            else if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i]) && global::Customized_Panel.Global.IsNumeric(tmp_arr[i + 1]))
                             {
                                 sl["row"] = tmp_arr[i];
                                 i++;
@@ -587,7 +587,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !(tmp_arr[3].Equals("2") || tmp_arr[3].Equals("3") || tmp_arr[3].Equals("4") || tmp_arr[3].Equals("5")))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !(tmp_arr[3].Equals("2") || tmp_arr[3].Equals("3") || tmp_arr[3].Equals("4") || tmp_arr[3].Equals("5")))
                     {
                         sl.Clear();
                         return sl;
@@ -605,7 +605,7 @@ namespace Customized_Panel.MainView.Label
                             return sl;
                         }
 
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !Customized_Panel.Global.IsNumeric(tmp_arr[5]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[5]))
                         {
                             sl.Clear();
                             return sl;
@@ -633,7 +633,7 @@ namespace Customized_Panel.MainView.Label
                                 sl.Clear();
                                 return sl;
                             }
-                            if (tmp_arr[4][0] != 'L' || !Customized_Panel.Global.IsNumeric(tmp_arr[4].Substring(1)))
+                            if (tmp_arr[4][0] != 'L' || !global::Customized_Panel.Global.IsNumeric(tmp_arr[4].Substring(1)))
                             {
                                 sl.Clear();
                                 return sl;
@@ -685,7 +685,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !(tmp_arr[3].Equals("0") || tmp_arr[3].Equals("90") || tmp_arr[3].Equals("180") || tmp_arr[3].Equals("270")))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !(tmp_arr[3].Equals("0") || tmp_arr[3].Equals("90") || tmp_arr[3].Equals("180") || tmp_arr[3].Equals("270")))
                     {
                         sl.Clear();
                         return sl;
@@ -702,7 +702,7 @@ namespace Customized_Panel.MainView.Label
                         {
                             if (tmp_arr[i].LastIndexOf("W") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["W"] = tmp_arr[i].Substring(1);
                                 }
@@ -714,7 +714,7 @@ namespace Customized_Panel.MainView.Label
                             }
                             else if (tmp_arr[i].LastIndexOf("H") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["H"] = tmp_arr[i].Substring(1);
                                 }
@@ -726,7 +726,7 @@ namespace Customized_Panel.MainView.Label
                             }
                             else if (tmp_arr[i].LastIndexOf("C") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["C"] = tmp_arr[i].Substring(1);
                                 }
@@ -764,7 +764,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !(tmp_arr[5].Equals("0") || tmp_arr[5].Equals("90") || tmp_arr[5].Equals("180") || tmp_arr[5].Equals("270")))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !(tmp_arr[5].Equals("0") || tmp_arr[5].Equals("90") || tmp_arr[5].Equals("180") || tmp_arr[5].Equals("270")))
                     {
                         sl.Clear();
                         return sl;
@@ -786,7 +786,7 @@ namespace Customized_Panel.MainView.Label
                         {
                             if (tmp_arr[i].LastIndexOf("W") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["W"] = tmp_arr[i].Substring(1);
                                 }
@@ -798,7 +798,7 @@ namespace Customized_Panel.MainView.Label
                             }
                             else if (tmp_arr[i].LastIndexOf("H") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["H"] = tmp_arr[i].Substring(1);
                                 }
@@ -810,7 +810,7 @@ namespace Customized_Panel.MainView.Label
                             }
                             else if (tmp_arr[i].LastIndexOf("E") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["E"] = tmp_arr[i].Substring(1);
                                 }
@@ -822,7 +822,7 @@ namespace Customized_Panel.MainView.Label
                             }
                             else if (tmp_arr[i].LastIndexOf("T") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["T"] = tmp_arr[i].Substring(1);
                                 }
@@ -834,7 +834,7 @@ namespace Customized_Panel.MainView.Label
                             }
                             else if (tmp_arr[i].LastIndexOf("R") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["R"] = tmp_arr[i].Substring(1);
                                 }
@@ -846,7 +846,7 @@ namespace Customized_Panel.MainView.Label
                             }
                             else if (tmp_arr[i].LastIndexOf("C") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["C"] = tmp_arr[i].Substring(1);
                                 }
@@ -867,7 +867,7 @@ namespace Customized_Panel.MainView.Label
                                 // The U option takes three tokens: its own number, then two more
                                 // numbers. They are stored as U_X, U_Y and U_C, and i += 2 skips
                                 // the two extra tokens.
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)) && Customized_Panel.Global.IsNumeric(tmp_arr[i + 1]) && Customized_Panel.Global.IsNumeric(tmp_arr[i + 2]))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)) && global::Customized_Panel.Global.IsNumeric(tmp_arr[i + 1]) && global::Customized_Panel.Global.IsNumeric(tmp_arr[i + 2]))
                                 {
                                     sl["U_X"] = tmp_arr[i].Substring(1);
                                     sl["U_Y"] = tmp_arr[i + 1];
@@ -882,7 +882,7 @@ namespace Customized_Panel.MainView.Label
                             }
                             else if (tmp_arr[i].LastIndexOf("L") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["L"] = tmp_arr[i].Substring(1);
                                 }
@@ -934,7 +934,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !(tmp_arr[3].Equals("L") || tmp_arr[3].Equals("M") || tmp_arr[3].Equals("Q") || tmp_arr[3].Equals("H")) || !(tmp_arr[5].Equals("A") || tmp_arr[5].Equals("M")) || !(tmp_arr[6].Equals("0") || tmp_arr[6].Equals("90") || tmp_arr[6].Equals("180") || tmp_arr[6].Equals("270")))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !(tmp_arr[3].Equals("L") || tmp_arr[3].Equals("M") || tmp_arr[3].Equals("Q") || tmp_arr[3].Equals("H")) || !(tmp_arr[5].Equals("A") || tmp_arr[5].Equals("M")) || !(tmp_arr[6].Equals("0") || tmp_arr[6].Equals("90") || tmp_arr[6].Equals("180") || tmp_arr[6].Equals("270")))
                     {
                         sl.Clear();
                         return sl;
@@ -955,7 +955,7 @@ namespace Customized_Panel.MainView.Label
                         {
                             if (tmp_arr[i].LastIndexOf("J") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["J"] = tmp_arr[i].Substring(1);
                                 }
@@ -967,7 +967,7 @@ namespace Customized_Panel.MainView.Label
                             }
                             else if (tmp_arr[i].LastIndexOf("M") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["M"] = tmp_arr[i].Substring(1);
                                 }
@@ -979,7 +979,7 @@ namespace Customized_Panel.MainView.Label
                             }
                             else if (tmp_arr[i].LastIndexOf("S") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["S"] = tmp_arr[i].Substring(1);
                                 }
@@ -991,7 +991,7 @@ namespace Customized_Panel.MainView.Label
                             }
                             else if (tmp_arr[i].LastIndexOf("X") == 0)
                             {
-                                if (Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
+                                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[i].Substring(1)))
                                 {
                                     sl["X"] = tmp_arr[i].Substring(1);
                                 }
@@ -1028,7 +1028,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !(tmp_arr[4].Equals("0") || tmp_arr[4].Equals("90") || tmp_arr[4].Equals("180") || tmp_arr[4].Equals("270")) || !Customized_Panel.Global.IsNumeric(tmp_arr[5]) || !Customized_Panel.Global.IsNumeric(tmp_arr[6]))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !(tmp_arr[4].Equals("0") || tmp_arr[4].Equals("90") || tmp_arr[4].Equals("180") || tmp_arr[4].Equals("270")) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[5]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[6]))
                     {
                         sl.Clear();
                         return sl;
@@ -1041,7 +1041,7 @@ namespace Customized_Panel.MainView.Label
                     sl.Add("pixMult", tmp_arr[5]);
                     sl.Add("sepHt", tmp_arr[6]);
 
-                    if (tmp_arr.Count == 9 && !Customized_Panel.Global.IsNumeric(tmp_arr[7]))
+                    if (tmp_arr.Count == 9 && !global::Customized_Panel.Global.IsNumeric(tmp_arr[7]))
                     {
                         sl.Clear();
                         return sl;
@@ -1073,7 +1073,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !(tmp_arr[3].Equals("0") || tmp_arr[3].Equals("90") || tmp_arr[3].Equals("180") || tmp_arr[3].Equals("270")))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !(tmp_arr[3].Equals("0") || tmp_arr[3].Equals("90") || tmp_arr[3].Equals("180") || tmp_arr[3].Equals("270")))
                     {
                         sl.Clear();
                         return sl;
@@ -1083,7 +1083,7 @@ namespace Customized_Panel.MainView.Label
                     sl.Add("rotate", tmp_arr[3]);
                     if (tmp_arr.Count > 5)
                     {
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[4]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[4]))
                         {
                             sl.Clear();
                             return sl;
@@ -1093,7 +1093,7 @@ namespace Customized_Panel.MainView.Label
                     else { sl.Add("height", "40"); }
                     if (tmp_arr.Count > 6)
                     {
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[5]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[5]))
                         {
                             sl.Clear();
                             return sl;
@@ -1103,7 +1103,7 @@ namespace Customized_Panel.MainView.Label
                     else { sl.Add("narrow", "2"); }
                     if (tmp_arr.Count > 7)
                     {
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[6]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[6]))
                         {
                             sl.Clear();
                             return sl;
@@ -1113,7 +1113,7 @@ namespace Customized_Panel.MainView.Label
                     else { sl.Add("wide", "4"); }
                     if (tmp_arr.Count > 8)
                     {
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[7]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[7]))
                         {
                             sl.Clear();
                             return sl;
@@ -1123,7 +1123,7 @@ namespace Customized_Panel.MainView.Label
                     else { sl.Add("cellwidth", "2"); }
                     if (tmp_arr.Count > 9)
                     {
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[8]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[8]))
                         {
                             sl.Clear();
                             return sl;
@@ -1155,7 +1155,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !Customized_Panel.Global.IsNumeric(tmp_arr[5]))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[5]))
                     {
                         sl.Clear();
                         return sl;
@@ -1177,7 +1177,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !Customized_Panel.Global.IsNumeric(tmp_arr[5]))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[5]))
                     {
                         sl.Clear();
                         return sl;
@@ -1196,7 +1196,7 @@ namespace Customized_Panel.MainView.Label
                     // radius key is added when it is absent.
                     if (tmp_arr.Count > 6)
                     {
-                        if (!Customized_Panel.Global.IsNumeric(tmp_arr[6]))
+                        if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[6]))
                         {
                             sl.Clear();
                             return sl;
@@ -1215,7 +1215,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !Customized_Panel.Global.IsNumeric(tmp_arr[5]))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[4]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[5]))
                     {
                         sl.Clear();
                         return sl;
@@ -1240,7 +1240,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !Customized_Panel.Global.IsNumeric(tmp_arr[4]))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[4]))
                     {
                         sl.Clear();
                         return sl;
@@ -1263,7 +1263,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !Customized_Panel.Global.IsNumeric(tmp_arr[4]))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[4]))
                     {
                         sl.Clear();
                         return sl;
@@ -1289,7 +1289,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !Customized_Panel.Global.IsNumeric(tmp_arr[4]))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[4]))
                     {
                         sl.Clear();
                         return sl;
@@ -1313,7 +1313,7 @@ namespace Customized_Panel.MainView.Label
 
                     for (int i = 1; i < tmp_arr.Count; i++) { tmp_arr[i] = replaceByVar(tmp_arr[i]); }
 
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !Customized_Panel.Global.IsNumeric(tmp_arr[4]))
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[2]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[3]) || !global::Customized_Panel.Global.IsNumeric(tmp_arr[4]))
                     {
                         sl.Clear();
                         return sl;
@@ -1334,7 +1334,7 @@ namespace Customized_Panel.MainView.Label
                 // Sizes are converted to dots at the current document DPI. Inches multiply by the
                 // DPI: 4 at 203 DPI gives 812. Millimetres also divide by 25.4: 50 mm at 203 DPI
                 // gives 399.6, which rounds to 400.
-                double dpi = Convert.ToDouble(Customized_Panel.Global_Data.UndoRedo.GetCurrentState().DPI, CultureInfo.InvariantCulture);
+                double dpi = Convert.ToDouble(global::Customized_Panel.Global_Data.UndoRedo.GetCurrentState().DPI, CultureInfo.InvariantCulture);
                 // Only 2, 3 or 5 tokens are accepted: width alone, width with a height or unit, or
                 // width and height each followed by a unit.
                 if (tmp_arr.Count != 2 && tmp_arr.Count != 3 && tmp_arr.Count != 5)
@@ -1346,32 +1346,32 @@ namespace Customized_Panel.MainView.Label
                 {
 
                     // Giving only a width keeps the default label height.
-                    papersize = new Size(Convert.ToInt32(Convert.ToSingle(tmp_arr[1], CultureInfo.InvariantCulture) * dpi, CultureInfo.InvariantCulture), Customized_Panel.Global.DefaultLabelSize.Height);
+                    papersize = new Size(Convert.ToInt32(Convert.ToSingle(tmp_arr[1], CultureInfo.InvariantCulture) * dpi, CultureInfo.InvariantCulture), global::Customized_Panel.Global.DefaultLabelSize.Height);
                 }
                 else if (tmp_arr.Count == 3)
                 {
-                    if (Customized_Panel.Global.IsNumeric(tmp_arr[1]) && Customized_Panel.Global.IsNumeric(tmp_arr[2]))
+                    if (global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) && global::Customized_Panel.Global.IsNumeric(tmp_arr[2]))
                     {
                         papersize = new Size(Convert.ToInt32(Convert.ToSingle(tmp_arr[1], CultureInfo.InvariantCulture) * dpi, CultureInfo.InvariantCulture), Convert.ToInt32(Convert.ToSingle(tmp_arr[2], CultureInfo.InvariantCulture) * dpi, CultureInfo.InvariantCulture));
                     }
-                    else if (Customized_Panel.Global.IsNumeric(tmp_arr[1]) && tmp_arr[2].Equals("mm"))
+                    else if (global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) && tmp_arr[2].Equals("mm"))
                     {
-                        papersize = new Size(Convert.ToInt32(Convert.ToSingle(tmp_arr[1], CultureInfo.InvariantCulture) * dpi / 25.4, CultureInfo.InvariantCulture), Customized_Panel.Global.DefaultLabelSize.Height);
+                        papersize = new Size(Convert.ToInt32(Convert.ToSingle(tmp_arr[1], CultureInfo.InvariantCulture) * dpi / 25.4, CultureInfo.InvariantCulture), global::Customized_Panel.Global.DefaultLabelSize.Height);
 
                     }
-                    else if (Customized_Panel.Global.IsNumeric(tmp_arr[1]) && tmp_arr[2].Equals("dot"))
+                    else if (global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) && tmp_arr[2].Equals("dot"))
                     {
                         // A size in dots is used as given, with no DPI scaling.
-                        papersize = new Size(Convert.ToInt32(tmp_arr[1], CultureInfo.InvariantCulture), Customized_Panel.Global.DefaultLabelSize.Height);
+                        papersize = new Size(Convert.ToInt32(tmp_arr[1], CultureInfo.InvariantCulture), global::Customized_Panel.Global.DefaultLabelSize.Height);
                     }
                 }
                 else if (tmp_arr.Count == 5)
                 {
-                    if (tmp_arr[2].Equals("mm") && tmp_arr[4].Equals("mm") && Customized_Panel.Global.IsNumeric(tmp_arr[1]) && Customized_Panel.Global.IsNumeric(tmp_arr[3]))
+                    if (tmp_arr[2].Equals("mm") && tmp_arr[4].Equals("mm") && global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) && global::Customized_Panel.Global.IsNumeric(tmp_arr[3]))
                     {
                         papersize = new Size(Convert.ToInt32(Convert.ToSingle(tmp_arr[1], CultureInfo.InvariantCulture) * dpi / 25.4, CultureInfo.InvariantCulture), Convert.ToInt32(Convert.ToSingle(tmp_arr[3], CultureInfo.InvariantCulture) * dpi / 25.4, CultureInfo.InvariantCulture));
                     }
-                    else if (tmp_arr[2].Equals("dot") && tmp_arr[4].Equals("dot") && Customized_Panel.Global.IsNumeric(tmp_arr[1]) && Customized_Panel.Global.IsNumeric(tmp_arr[3]))
+                    else if (tmp_arr[2].Equals("dot") && tmp_arr[4].Equals("dot") && global::Customized_Panel.Global.IsNumeric(tmp_arr[1]) && global::Customized_Panel.Global.IsNumeric(tmp_arr[3]))
                     {
                         papersize = new Size(Convert.ToInt32(tmp_arr[1], CultureInfo.InvariantCulture), Convert.ToInt32(tmp_arr[3], CultureInfo.InvariantCulture));
                     }
@@ -1417,7 +1417,7 @@ namespace Customized_Panel.MainView.Label
             }
             else if (tmp_arr.Count == 3 && tmp_arr[1].Equals("="))
             {
-                if (Customized_Panel.Global.IsNumeric(tmp_arr[0])) { return sl; }
+                if (global::Customized_Panel.Global.IsNumeric(tmp_arr[0])) { return sl; }
 
                 // Names ending in $ or starting with @ hold text, so their value must be quoted at
                 // both ends. The quotes are kept in the stored value.
@@ -1431,7 +1431,7 @@ namespace Customized_Panel.MainView.Label
                     {
                         if (tmp_arr[2][tmp_arr[2].Length - 1].Equals('\"')) { return sl; }
                     }
-                    if (!Customized_Panel.Global.IsNumeric(tmp_arr[2])) { return sl; }
+                    if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[2])) { return sl; }
 
                 }
                 // Hashtable.Add throws if the name is already present, so a name can be assigned

@@ -1,0 +1,7 @@
+#!/bin/bash
+# Builds the program, the stand-ins and the tests, then runs the tests under Mono and Xvfb.
+set -e
+cd "$(dirname "$0")"
+dotnet build tests/Tests.csproj -c Release -nologo -v q
+export MONO_IOMAP=all
+xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests/bin/Release/net48/Tests.dll -parallel none
