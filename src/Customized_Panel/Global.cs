@@ -8,7 +8,7 @@ namespace Customized_Panel
     /// <summary>
     /// Process-wide static settings and helpers shared by all forms.
     /// </summary>
-    class Global
+    partial class Global
     {
         public const string Version1 = "3";
         public const string Version2 = "1";

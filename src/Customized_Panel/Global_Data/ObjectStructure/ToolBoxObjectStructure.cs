@@ -14,7 +14,7 @@ namespace Customized_Panel.Global_Data.ObjectStructure
     /// image switcher that emits DOWNLOAD and DISPLAY commands.
     /// </summary>
     [Serializable]
-    public class ToolBoxObjectStructure : BaseObjectStructure
+    public partial class ToolBoxObjectStructure : BaseObjectStructure
     {
         [XmlAttribute]
         public int ButtonImageMode { get; set; }
