@@ -23,6 +23,7 @@ namespace Customized_Panel.Global_Data.Key
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += Application_ThreadException;
             Customized_Panel.load_language();
             Customized_Panel.process_language();
 
