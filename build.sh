@@ -2,6 +2,7 @@
 # Builds the program, the stand-ins and the tests, then runs the tests under Mono and Xvfb.
 set -e
 cd "$(dirname "$0")"
-dotnet build tests/Tests.csproj -c Release -nologo -v q
+dotnet build tests/Tests.csproj -c Release -nologo -v q -clp:ErrorsOnly
+dotnet build stubs/printer/Printer.csproj -c Release -nologo -v q -clp:ErrorsOnly
 export MONO_IOMAP=all
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests/bin/Release/net48/Tests.dll -parallel none
+xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests/bin/Release/net48/Tests.dll -noshadow -parallel none

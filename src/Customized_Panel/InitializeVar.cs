@@ -42,7 +42,7 @@ namespace Customized_Panel
             label_COUNTER_Inc.Text = Global.language_data["Step"].ToString();
             dataGridView_COUNTER_List.Columns["Column_COUNTER_VAR"].HeaderText = Global.language_data["Variable"].ToString();
             dataGridView_COUNTER_List.Columns["Column_COUNTER_VALUE"].HeaderText = Global.language_data["Counter"].ToString() + " (" + Global.language_data["Editable"].ToString() + ")";
-            dataGridView_COUNTER_List.Columns["Column_COUNTER_STEP"].HeaderText = Global.language_data["Step"].ToString() + " (" + Global.language_data["Editable"].ToString() + ")";
+            dataGridView_COUNTER_List.Columns["Column_COUNTER_Step"].HeaderText = Global.language_data["Step"].ToString() + " (" + Global.language_data["Editable"].ToString() + ")";
             dataGridView_COUNTER_List.Columns["Column_COUNTER_Description"].HeaderText = Global.language_data["Description"].ToString() + " (" + Global.language_data["Editable"].ToString() + ")";
 
             // Up to 100 names can be listed, so the drop-down height is capped and the list

@@ -118,8 +118,8 @@ namespace Customized_Panel.Global_Data.ObjectStructure
                     CommandString = "AZTEC " + objLocation.X + ", " + objLocation.Y + ", "
                                     + Rotate + ", "
                                     + Option1 + ", " + Option2 + ", " + Option3 + ", "
-                                    + (Option4.Equals("No") ? "0" : "1") + ", " + Option5 + ", "
-                                    + (Option6.Equals("No") ? "0" : "1") + ", "
+                                    + (Option4.Equals("0") ? "0" : "1") + ", " + Option5 + ", "
+                                    + (Option6.Equals("0") ? "0" : "1") + ", "
                                     + SpecificString + "\r\n";
                     break;
                 case 38:
@@ -219,11 +219,11 @@ namespace Customized_Panel.Global_Data.ObjectStructure
                     break;
                 case 43:
                     // W, H and E are sent only when their option parses as an integer; T1, R and C
-                    // are dropped for "None Truncated" or "0".
+                    // are dropped for index 0 ("Not truncated") or "0".
                     string _pdf417_w = (Global.IsNumeric_Int(Option1)) ? "W" + Option1 + ", " : "";
                     string _pdf417_h = (Global.IsNumeric_Int(Option2)) ? "H" + Option2 + ", " : "";
                     string _pdf417_e = (Global.IsNumeric_Int(Option5)) ? "E" + Option5 + ", " : "";
-                    string _pdf417_t = (Option6.Equals("None Truncated")) ? "" : "T1, ";
+                    string _pdf417_t = (Option6.Equals("0")) ? "" : "T1, ";
                     string _pdf417_r = (Option7.Equals("0")) ? "" : "R" + Option7 + ", ";
                     string _pdf417_c = (Option8.Equals("0")) ? "" : "C" + Option8 + ", ";
 

@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using Customized_Panel;
+using Customized_Panel.Global_Data;
+using Customized_Panel.Global_Data.Key;
+using Customized_Panel.Global_Data.ObjectStructure;
+using Customized_Panel.Global_Data.ToolClass;
+using Xunit;
+using MainForm = Customized_Panel.Customized_Panel;
+
+namespace Tests
+{
+    public class CoreTests
+    {
+        /// <summary>The main form as Program.Main and its Load prepare it: texts, default project, canvas.</summary>
+        static MainForm StartForm()
+        {
+            MainForm.load_language();
+            MainForm.process_language();
+            var form = new MainForm();
+            Program.MainForm = form;
+            Global.CurrentShow = 0;
+            Global.CurrentPanelIndex = 0;
+            Global.CurrentLabelIndex = 0;
+            Call(form, "init_defaultPanel");
+            return form;
+        }
+
+        static void Call(MainForm form, string name, params object[] args)
+        {
+            var method = typeof(MainForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
+            method.Invoke(form, args.Length == 0 ? null : args);
+        }
+
+        static string TempProject()
+        {
+            return Path.Combine(Path.GetTempPath(), "CoreTests_" + Guid.NewGuid().ToString("N") + ".tsa");
+        }
+
+        static string TestsDir([CallerFilePath] string file = "")
+        {
+            return Path.GetDirectoryName(file);
+        }
+
+        [Fact]
+        public void Init_StartsAProjectOfTenPanelsAndTenLabelsWithoutHistoryOrFile()
+        {
+            StartForm();
+            Global.File_Path = "old.tsa";
+            UndoRedo.Init();
+
+            var state = UndoRedo.GetCurrentState();
+            Assert.Equal(new[] { "Home" }.Concat(Enumerable.Range(1, 9).Select(i => "Panel" + i)), state.Panels.Select(p => p.ObjectName));
+            Assert.Equal(Enumerable.Range(0, 10).Select(i => "Label" + i), state.Labels.Select(p => p.ObjectName));
+            Assert.All(state.Panels.Concat(state.Labels), p => Assert.True(p.IsFirstState() && p.IsLastState()));
+            Assert.Equal("", Global.File_Path);
+            // The canvas name tells panels from labels.
+            Assert.Contains("Panel", UndoRedo.CreateCurrentPanel().Name);
+            Global.CurrentShow = 1;
+            Assert.DoesNotContain("Panel", UndoRedo.CreateCurrentPanel().Name);
+            Global.CurrentShow = 0;
+        }
+
+        [Fact]
+        public void SaveThenLoad_BringsBackThePanelAndLabelObjects()
+        {
+            var form = StartForm();
+            var state = UndoRedo.GetCurrentState();
+            state.Panels[0].Objects.Add(new ShapeObjectStructure(true) { ObjectType = 1, ObjectLocation = new Point(10, 20).ToString(), ObjectSize = new Size(30, 40).ToString(), BorderColor = Color.Red.ToArgb() });
+            state.Labels[2].Objects.Add(new LabelTextObjectStructure(true) { ObjectType = 90000, ObjectLocation = new Point(5, 6).ToString(), TextContent = "Hello" });
+            string saved = XmlSerializeFunction.XmlSerialize(state);
+            string path = TempProject();
+            Global.File_Path = path;
+
+            Assert.True(FileIO.Save());
+            UndoRedo.Init();
+            FileIO.Load(path);
+
+            Assert.NotSame(state, UndoRedo.GetCurrentState());
+            Assert.Equal(saved, XmlSerializeFunction.XmlSerialize(UndoRedo.GetCurrentState()));
+            Assert.Equal(path, Global.File_Path);
+            Assert.Equal(path, Global.RecentItems.Last());
+            Assert.EndsWith(Path.GetFileName(path), form.Text);
+            Assert.Single(Global.doubleBufferedPanel.Controls.Cast<object>());
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void Load_OfAFileThatIsNoProject_IsReportedAndKeepsTheOpenProject()
+        {
+            StartForm();
+            var state = UndoRedo.GetCurrentState();
+            string path = TempProject();
+            File.WriteAllText(path, "not a project");
+
+            var dialogs = UiHelpers.AnswerDialogs(() => FileIO.Load(path));
+
+            Assert.NotEmpty(dialogs);
+            Assert.Same(state, UndoRedo.GetCurrentState());
+            Assert.NotEqual(path, Global.File_Path);
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void UndoAndRedoButtons_RemoveAndRestoreAnAddedObject()
+        {
+            var form = StartForm();
+            var shape = new ShapeObjectStructure(true) { ObjectType = 1, ObjectSize = new Size(30, 40).ToString() };
+            UndoRedo.GetCurrentState().Panels[0].AddState(new List<BaseObjectStructure> { shape }, UndoRedo.State.Add_Object);
+            Assert.Equal(UndoRedo.State.Add_Object, UndoRedo.GetCurrentStateDescription());
+
+            Call(form, "ribbonButton_Undo_Click", null, null);
+            object removed = UndoRedo.GetObjectByID(shape.ObjectID);
+            Assert.Null(removed);
+            Assert.False(UndoRedo.CheckUndoButtonState());
+            Assert.Equal(UndoRedo.State.Add_Object, UndoRedo.GetNextStateDescription());
+
+            Call(form, "ribbonButton_Redo_Click", null, null);
+            Assert.Equal(shape.ObjectSize, (string)UndoRedo.GetObjectByID(shape.ObjectID).ObjectSize);
+            Assert.Single(Global.doubleBufferedPanel.Controls.Cast<object>());
+            Assert.False(UndoRedo.CheckRedoButtonState());
+        }
+
+        [Fact]
+        public void RemoveCopyState_RollsBackAnEditWithoutHistory()
+        {
+            StartForm();
+            var page = UndoRedo.GetCurrentState().Panels[0];
+            var shape = new ShapeObjectStructure(true) { ObjectType = 1, BorderWidth = 1 };
+            page.Objects.Add(shape);
+
+            page.AddCopyState();
+            ((ShapeObjectStructure)UndoRedo.GetObjectByID(shape.ObjectID)).BorderWidth = 9;
+            UndoRedo.RemoveCopyState();
+
+            Assert.Equal(1, ((ShapeObjectStructure)UndoRedo.GetObjectByID(shape.ObjectID)).BorderWidth);
+            Assert.Null(page.GetCopyState());
+            Assert.True(UndoRedo.IsFirstState());
+        }
+
+        [Fact]
+        public void LanguageTable_HoldsEveryKeyTheProgramReads()
+        {
+            MainForm.load_language();
+            MainForm.process_language();
+
+            var keys = File.ReadAllLines(Path.Combine(TestsDir(), "language-keys.txt")).Where(l => l != "").Select(l => l.Replace("\\r\\n", "\r\n"));
+            Assert.All(keys, k => Assert.IsType<string>(Global.language_data[k]));
+            Assert.Equal("Key", Global.language_data["_Key"]);
+            // A language file line: key and translation at the first '=', with \r\n escapes.
+            Assert.Equal(new[] { "An error occurred!!!\r\nPlease enter the product key again.", "Fehler\r\nNeu" },
+                         MainForm.Language.SplitLang(@"An error occurred!!!\r\nPlease enter the product key again.=Fehler\r\nNeu"));
+            Assert.Single(MainForm.Language.SplitLang("# comment"));
+        }
+    }
+}

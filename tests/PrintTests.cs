@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Customized_Panel;
+using Customized_Panel.Global_Data;
+using Customized_Panel.Global_Data.ObjectStructure;
+using Customized_Panel.MainView.Label;
+using Xunit;
+
+namespace Tests
+{
+    public class PrintTests
+    {
+        [Fact]
+        public void Print_SendsTheLabelToTheCheckedStandInPrinter()
+        {
+            using (PrinterStandIn printer = new PrinterStandIn())
+            {
+                Environment.SetEnvironmentVariable("STANDIN_PRINTERS", "TSC Test=127.0.0.1:" + printer.Port + ";Other=127.0.0.1:1");
+                DesignLabel();
+                PrintLabel form = new PrintLabel(new Bitmap(8, 8));
+                CheckedListBox printers = Reflect.Field<CheckedListBox>(form, "checkedList_printer");
+                // Only the printers named TSC... are listed.
+                Assert.Equal(new[] { "TSC Test" }, printers.Items.Cast<string>());
+                printers.SetItemChecked(0, true);
+                Reflect.Field<NumericUpDown>(form, "numericUpDown_Sets").Value = 2;
+                Reflect.Field<NumericUpDown>(form, "numericUpDown_Copies").Value = 3;
+
+                Reflect.Call(form, "button_print_Click");
+
+                printer.WaitUntil(() => printer.Received().EndsWith("PRINT 2, 3\r\n"));
+                string[] lines = printer.Received().Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] label = { "SIZE", "GAP", "DIRECTION", "CLS", "TEXT", "QRCODE", "BOX", "PRINT" };
+                Assert.Equal(label, lines.Select(l => l.Split(' ')[0]).Where(label.Contains));
+                Assert.Contains("TEXT 10, 20, \"ROMAN.TTF\", 0, 12, 12, 0, \"Hello\"", lines);
+                Assert.Equal("PRINT 2, 3", lines.Last());
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PrintToFile_WritesTheBytesThePrinterReceives()
+        {
+            using (PrinterStandIn printer = new PrinterStandIn())
+            {
+                Environment.SetEnvironmentVariable("STANDIN_PRINTERS", "TSC Test=127.0.0.1:" + printer.Port);
+                DesignLabel();
+                PrintLabel form = new PrintLabel(new Bitmap(8, 8));
+                CheckedListBox printers = Reflect.Field<CheckedListBox>(form, "checkedList_printer");
+                printers.SetItemChecked(0, true);
+                Reflect.Call(form, "button_print_Click");
+                printer.WaitUntil(() => printer.Received().EndsWith("PRINT 1, 1\r\n"));
+
+                printers.SetItemChecked(0, false);
+                Reflect.Field<CheckBox>(form, "check_printtofile").Checked = true;
+                string file = Path.Combine(printer.Folder, "label.txt");
+                List<string> seen = Modal.Answer(() => Reflect.Call(form, "button_print_Click"), file);
+
+                Assert.Contains(seen, s => s.Contains("Save completed."));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(printer.Folder, "conn-1.bin")), File.ReadAllBytes(file));
+                form.Dispose();
+            }
+        }
+
+        /// <summary>A new project whose first label holds a text, a QR code and a box.</summary>
+        internal static PanelLabelStructure DesignLabel()
+        {
+            Lang.Fill();
+            UndoRedo.Init();
+            Global.CurrentShow = 1;
+            Global.CurrentLabelIndex = 0;
+            PanelLabelStructure label = UndoRedo.GetCurrentState().Labels[0];
+            label.LabelSensor = 1;
+            label.LabelGap = 24;
+            label.Objects.Add(new LabelTextObjectStructure(true) { ObjectLocation = new Point(10, 20).ToString(), TextContent = "Hello" });
+            label.Objects.Add(new LabelBarcodeObjectStructure(true) { ObjectLocation = new Point(10, 80).ToString(), TextContent = "12345" });
+            label.Objects.Add(new ShapeObjectStructure(true) { ObjectType = 1, ObjectLocation = new Point(5, 5).ToString(), ObjectSize = new Size(200, 150).ToString(), BorderWidth = 2 });
+            return label;
+        }
+    }
+
+    /// <summary>
+    /// The printer stand-in (stubs/printer) on a free loopback port, keeping what it receives in a
+    /// temporary folder. Its Printer.exe is looked up from the test output folder
+    /// (../../../../stubs/printer/bin/Release|Debug/net48, as build.sh builds it) or from this source file.
+    /// </summary>
+    sealed class PrinterStandIn : IDisposable
+    {
+        readonly Process process;
+        public readonly int Port;
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "printer-" + Guid.NewGuid().ToString("N"));
+
+        public PrinterStandIn()
+        {
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + FindExe() + "\" 0 \"" + Folder + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            process = Process.Start(start);
+            // "listening 127.0.0.1:<port>"
+            Port = int.Parse(process.StandardOutput.ReadLine().Split(':')[1]);
+        }
+
+        static string FindExe([CallerFilePath] string source = "")
+        {
+            foreach (string root in new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."), Path.Combine(Path.GetDirectoryName(source), "..") })
+                foreach (string configuration in new[] { "Release", "Debug" })
+                {
+                    string exe = Path.GetFullPath(Path.Combine(root, "stubs/printer/bin", configuration, "net48/Printer.exe"));
+                    if (File.Exists(exe))
+                        return exe;
+                }
+            throw new FileNotFoundException("build stubs/printer/Printer.csproj first");
+        }
+
+        /// <summary>Everything received so far, all connections in order, as UTF-8 text.</summary>
+        public string Received()
+        {
+            StringBuilder all = new StringBuilder();
+            for (int n = 1; File.Exists(Path.Combine(Folder, "conn-" + n + ".bin")); n++)
+                using (FileStream f = new FileStream(Path.Combine(Folder, "conn-" + n + ".bin"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (StreamReader r = new StreamReader(f, Encoding.UTF8))
+                    all.Append(r.ReadToEnd());
+            return all.ToString();
+        }
+
+        public void WaitUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 150 && !done(); i++)
+                Thread.Sleep(100);
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+            process.Dispose();
+            Directory.Delete(Folder, true);
+        }
+    }
+
+    static class Reflect
+    {
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        public static void Call(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
+        }
+    }
+
+    static class Lang
+    {
+        /// <summary>The language texts the printer dialogs read, where no language file set them.</summary>
+        public static void Fill()
+        {
+            foreach (string key in new[] { "Print Label", "Printers", "Preview", "Download Dynamic Images", "Initialize Label Settings",
+                                           "Initialize Variable", "Initialize Counter", "Print to file", "Sets", "Copies", "Download to Printer",
+                                           "Reboot Printer and Ignore BAS File", "OK", "Cancel", "Interface", "Ethernet", "Baud Rate", "IP Address",
+                                           "Port", "Invalid Value!!!", "Connection failed", "Printer is not ready", "Success", "Please wait" })
+                if (!Global.language_data.ContainsKey(key))
+                    Global.language_data[key] = key;
+        }
+    }
+
+    static class Modal
+    {
+        /// <summary>
+        /// Runs action on this thread and answers each modal form that opens meanwhile: a file
+        /// dialog with fileName and Save, the waiting dialog not at all (it closes itself), any other
+        /// is recorded (caption and control texts) and closed with OK. Returns the recorded texts.
+        /// </summary>
+        public static List<string> Answer(Action action, string fileName = null)
+        {
+            List<string> seen = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || !f.Visible || f is TimeWaitingDialog_BGWorker)
+                        continue;
+                    if (f.GetType().Name == "DialogForm")
+                    {
+                        // Mono's FileDialog form: type the name, press Save.
+                        Controls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                        Controls(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                        continue;
+                    }
+                    // Mono's MessageBox draws its text, kept in msgbox_text, instead of a label.
+                    object message = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f);
+                    seen.Add(string.Join("|", new[] { f.Text, (string)message }.Concat(Controls(f).Select(c => c.Text))));
+                    f.DialogResult = DialogResult.OK;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in Controls(c))
+                    yield return d;
+            }
+        }
+    }
+}
