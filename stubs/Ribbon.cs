@@ -2,7 +2,7 @@
 // RibbonButtonList, RibbonItemGroup, RibbonLabel, RibbonSeparator, RibbonCheckBox, RibbonUpDown,
 // RibbonColorChooser, RibbonComboBox, the orb menu and quick-access items, their collections and enums)
 // that the main form Customized_Panel is built on. It shows the ribbon with plain Windows Forms controls:
-// a top row with the orb button, the quick-access items and one button per tab, then the active tab's
+// a top row with the orb button, one button per tab and the quick-access items, then the active tab's
 // panels side by side, each a bordered group with its items above its caption. Items keep their state
 // in their own fields, so the Designer can set them before the ribbon has a handle; the controls that
 // show them are made when the ribbon's handle is created (the active tab's again on each tab switch),
@@ -44,6 +44,7 @@ namespace System.Windows.Forms
         private readonly ToolTip tip = new ToolTip();
         private readonly FlowLayoutPanel top = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 27, WrapContents = false };
         private readonly FlowLayoutPanel content = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
+
         /// <summary>Background of the active tab's button and of checked buttons.</summary>
         internal static readonly Color CheckedColor = Color.LightSkyBlue;
 
@@ -141,7 +142,13 @@ namespace System.Windows.Forms
         /// <summary>Shows the title and text of a tool tip on the given control.</summary>
         internal void SetTip(Control c, string title, string text)
         {
-            tip.SetToolTip(c, string.IsNullOrEmpty(title) ? text : string.IsNullOrEmpty(text) ? title : title + "\r\n" + text);
+            tip.SetToolTip(c, TipText(title, text));
+        }
+
+        /// <summary>A tool tip's title and text, one above the other.</summary>
+        internal static string TipText(string title, string text)
+        {
+            return string.IsNullOrEmpty(title) ? text : string.IsNullOrEmpty(text) ? title : title + "\r\n" + text;
         }
 
         /// <summary>Mouse event data for a left click at the given point of a control, in the ribbon's coordinates.</summary>
@@ -275,7 +282,7 @@ namespace System.Windows.Forms
 
         public RibbonElementSizeMode MaxSizeMode { get; set; } = RibbonElementSizeMode.Large;
 
-        public RibbonElementSizeMode MinSizeMode { get; set; } = RibbonElementSizeMode.Compact;
+        public RibbonElementSizeMode MinSizeMode { get; set; }
 
         public RibbonItemTextAlignment TextAlignment { get; set; }
 
@@ -401,7 +408,7 @@ namespace System.Windows.Forms
             var entry = new ToolStripMenuItem(text, MenuImage)
             {
                 Enabled = enabled, Available = visible, Checked = isChecked,
-                ToolTipText = string.IsNullOrEmpty(toolTipTitle) ? toolTip : toolTipTitle + "\r\n" + toolTip
+                ToolTipText = Ribbon.TipText(toolTipTitle, toolTip)
             };
             entry.Click += clicked;
             return entry;

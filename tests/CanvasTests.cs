@@ -319,6 +319,22 @@ namespace Tests
         }
 
         [Fact]
+        public void LabelBlock_ShowsItsPreviewTextOnTheCanvas()
+        {
+            var block = new LabelBlockObjectStructure(true)
+            {
+                ObjectType = (int)Tool.LabelBlock, ObjectLocation = new Point(10, 10).ToString(), ObjectSize = new Size(120, 60).ToString(),
+                Scalable = true, IsVisible = true
+            };
+            Open(1, block);
+            using (Bitmap shot = canvas.GetPanelImg())
+            {
+                var inside = Enumerable.Range(10, 120).SelectMany(x => Enumerable.Range(10, 60).Select(y => shot.GetPixel(x, y)));
+                Assert.Contains(inside, c => c.R < 128 && c.G < 128 && c.B < 128);
+            }
+        }
+
+        [Fact]
         public void DoubleClick_OpensTheObjectsEditor()
         {
             var a = Shape(Tool.Rectangle, 10, 10, 50, 40);

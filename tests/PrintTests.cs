@@ -34,7 +34,7 @@ namespace Tests
                 Reflect.Field<NumericUpDown>(form, "numericUpDown_Sets").Value = 2;
                 Reflect.Field<NumericUpDown>(form, "numericUpDown_Copies").Value = 3;
 
-                Reflect.Call(form, "button_print_Click");
+                PrintWithin(form);
 
                 printer.WaitUntil(() => printer.Received().EndsWith("PRINT 2, 3\r\n"));
                 string[] lines = printer.Received().Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
@@ -56,18 +56,30 @@ namespace Tests
                 PrintLabel form = new PrintLabel(new Bitmap(8, 8));
                 CheckedListBox printers = Reflect.Field<CheckedListBox>(form, "checkedList_printer");
                 printers.SetItemChecked(0, true);
-                Reflect.Call(form, "button_print_Click");
+                PrintWithin(form);
                 printer.WaitUntil(() => printer.Received().EndsWith("PRINT 1, 1\r\n"));
 
                 printers.SetItemChecked(0, false);
                 Reflect.Field<CheckBox>(form, "check_printtofile").Checked = true;
                 string file = Path.Combine(printer.Folder, "label.txt");
-                List<string> seen = Modal.Answer(() => Reflect.Call(form, "button_print_Click"), file);
+                List<string> seen = UiHelpers.AnswerDialogs(() => Reflect.Call(form, "button_print_Click"), DialogResult.OK, file);
 
                 Assert.Contains(seen, s => s.Contains("Save completed."));
                 Assert.Equal(File.ReadAllBytes(Path.Combine(printer.Folder, "conn-1.bin")), File.ReadAllBytes(file));
                 form.Dispose();
             }
+        }
+
+        /// <summary>
+        /// Presses Print for the checked printers. The handler waits for its send threads, and a
+        /// send thread that dies (no winspool.Drv) never signals, so it runs on a thread of its own
+        /// that the test gives up after 30 s.
+        /// </summary>
+        static void PrintWithin(PrintLabel form)
+        {
+            Thread print = new Thread(() => Reflect.Call(form, "button_print_Click")) { IsBackground = true };
+            print.Start();
+            Assert.True(print.Join(30000), "Print did not finish: is winspool.Drv next to the program?");
         }
 
         /// <summary>A new project whose first label holds a text, a QR code and a box.</summary>
@@ -100,7 +112,9 @@ namespace Tests
 
         public PrinterStandIn()
         {
-            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + FindExe() + "\" 0 \"" + Folder + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            // All three streams are its own, so a stand-in left behind holds no pipe of the test run.
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + FindExe() + "\" 0 \"" + Folder + "\"")
+                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
             process = Process.Start(start);
             // "listening 127.0.0.1:<port>"
             Port = int.Parse(process.StandardOutput.ReadLine().Split(':')[1]);
@@ -168,54 +182,6 @@ namespace Tests
                                            "Port", "Invalid Value!!!", "Connection failed", "Printer is not ready", "Success", "Please wait" })
                 if (!Global.language_data.ContainsKey(key))
                     Global.language_data[key] = key;
-        }
-    }
-
-    static class Modal
-    {
-        /// <summary>
-        /// Runs action on this thread and answers each modal form that opens meanwhile: a file
-        /// dialog with fileName and Save, the waiting dialog not at all (it closes itself), any other
-        /// is recorded (caption and control texts) and closed with OK. Returns the recorded texts.
-        /// </summary>
-        public static List<string> Answer(Action action, string fileName = null)
-        {
-            List<string> seen = new List<string>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.Modal || !f.Visible || f is TimeWaitingDialog_BGWorker)
-                        continue;
-                    if (f.GetType().Name == "DialogForm")
-                    {
-                        // Mono's FileDialog form: type the name, press Save.
-                        Controls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
-                        Controls(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-                        continue;
-                    }
-                    // Mono's MessageBox draws its text, kept in msgbox_text, instead of a label.
-                    object message = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f);
-                    seen.Add(string.Join("|", new[] { f.Text, (string)message }.Concat(Controls(f).Select(c => c.Text))));
-                    f.DialogResult = DialogResult.OK;
-                    f.Close();
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return seen;
-        }
-
-        static IEnumerable<Control> Controls(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control d in Controls(c))
-                    yield return d;
-            }
         }
     }
 }

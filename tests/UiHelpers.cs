@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Customized_Panel;
 
 namespace Tests
 {
@@ -8,19 +11,31 @@ namespace Tests
     static class UiHelpers
     {
         /// <summary>
-        /// Runs action on this thread; every modal form that opens meanwhile is recorded (its caption and
-        /// the texts of its controls) and closed with the given answer. Returns the recorded texts.
+        /// Runs action on this thread and answers each modal form that opens meanwhile: a file dialog
+        /// with fileName and Save, the waiting dialog not at all (it closes itself), any other is
+        /// recorded (its caption, message and control texts) and closed with the given answer.
+        /// Returns the recorded texts.
         /// </summary>
-        public static List<string> AnswerDialogs(Action action, DialogResult answer = DialogResult.OK)
+        public static List<string> AnswerDialogs(Action action, DialogResult answer = DialogResult.OK, string fileName = null)
         {
             var seen = new List<string>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in new List<Form>(ToForms(Application.OpenForms)))
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!f.Modal || !f.Visible) continue;
-                    seen.Add(f.Text + "|" + AllText(f));
+                    if (!f.Modal || !f.Visible || f is TimeWaitingDialog_BGWorker)
+                        continue;
+                    if (f.GetType().Name == "DialogForm")
+                    {
+                        // Mono's FileDialog form: type the name, press Save.
+                        AllControls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                        AllControls(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                        continue;
+                    }
+                    // Mono's MessageBox draws its text, kept in msgbox_text, instead of a label.
+                    object message = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f);
+                    seen.Add(string.Join("|", new[] { f.Text, (string)message }.Concat(AllControls(f).Select(c => c.Text))));
                     f.DialogResult = answer;
                     f.Close();
                 }
@@ -31,16 +46,14 @@ namespace Tests
             return seen;
         }
 
-        static IEnumerable<Form> ToForms(FormCollection forms)
+        static IEnumerable<Control> AllControls(Control parent)
         {
-            foreach (Form f in forms) yield return f;
-        }
-
-        static string AllText(Control c)
-        {
-            string s = c.Text;
-            foreach (Control child in c.Controls) s += "|" + AllText(child);
-            return s;
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in AllControls(c))
+                    yield return d;
+            }
         }
     }
 }

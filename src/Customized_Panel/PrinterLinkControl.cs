@@ -282,9 +282,9 @@ namespace Customized_Panel
             // comboBox_USB
             // 
             this.comboBox_USB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_USB.Location = new System.Drawing.Point(110, 25);
+            this.comboBox_USB.Location = new System.Drawing.Point(125, 25);
             this.comboBox_USB.Name = "comboBox_USB";
-            this.comboBox_USB.Size = new System.Drawing.Size(260, 23);
+            this.comboBox_USB.Size = new System.Drawing.Size(245, 23);
             // 
             // radioButton_COM
             // 
@@ -297,9 +297,9 @@ namespace Customized_Panel
             // comboBox_COM
             // 
             this.comboBox_COM.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_COM.Location = new System.Drawing.Point(110, 60);
+            this.comboBox_COM.Location = new System.Drawing.Point(125, 60);
             this.comboBox_COM.Name = "comboBox_COM";
-            this.comboBox_COM.Size = new System.Drawing.Size(100, 23);
+            this.comboBox_COM.Size = new System.Drawing.Size(90, 23);
             // 
             // label_Baud
             // 
@@ -326,28 +326,28 @@ namespace Customized_Panel
             // label_IP
             // 
             this.label_IP.AutoSize = true;
-            this.label_IP.Location = new System.Drawing.Point(107, 99);
+            this.label_IP.Location = new System.Drawing.Point(122, 99);
             this.label_IP.Name = "label_IP";
             this.label_IP.Text = "IP Address:";
             // 
             // textBox_IP
             // 
-            this.textBox_IP.Location = new System.Drawing.Point(110, 118);
+            this.textBox_IP.Location = new System.Drawing.Point(125, 118);
             this.textBox_IP.Name = "textBox_IP";
-            this.textBox_IP.Size = new System.Drawing.Size(150, 21);
+            this.textBox_IP.Size = new System.Drawing.Size(140, 21);
             // 
             // label_Port
             // 
             this.label_Port.AutoSize = true;
-            this.label_Port.Location = new System.Drawing.Point(267, 99);
+            this.label_Port.Location = new System.Drawing.Point(272, 99);
             this.label_Port.Name = "label_Port";
             this.label_Port.Text = "Port:";
             // 
             // textBox_Port
             // 
-            this.textBox_Port.Location = new System.Drawing.Point(270, 118);
+            this.textBox_Port.Location = new System.Drawing.Point(275, 118);
             this.textBox_Port.Name = "textBox_Port";
-            this.textBox_Port.Size = new System.Drawing.Size(100, 21);
+            this.textBox_Port.Size = new System.Drawing.Size(95, 21);
             // 
             // PrinterLinkControl
             // 
