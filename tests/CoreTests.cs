@@ -73,6 +73,11 @@ namespace Tests
             var state = UndoRedo.GetCurrentState();
             state.Panels[0].Objects.Add(new ShapeObjectStructure(true) { ObjectType = 1, ObjectLocation = new Point(10, 20).ToString(), ObjectSize = new Size(30, 40).ToString(), BorderColor = Color.Red.ToArgb() });
             state.Labels[2].Objects.Add(new LabelTextObjectStructure(true) { ObjectType = 90000, ObjectLocation = new Point(5, 6).ToString(), TextContent = "Hello" });
+            // The project's data comes back too: a CSV table, a variable and a BAS text.
+            Assert.True(state.Database[1].loadBuildInCSV("ID,Name\r\n1,\"Flour, white\"\r\n"));
+            state.STR.Add(new Customized_Panel.MainView.Both.VarStructure("STR1$", "abc", ""));
+            state.BASFiles[0].ObjectName = "AUTO";
+            state.BASFiles[0].DATA = "PRINT 1";
             string saved = XmlSerializeFunction.XmlSerialize(state);
             string path = TempProject();
             Global.File_Path = path;

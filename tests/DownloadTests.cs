@@ -65,7 +65,7 @@ namespace Tests
         {
             using (PrinterStandIn printer = new PrinterStandIn())
             {
-                Lang.Fill();
+                global::Customized_Panel.Customized_Panel.load_language();
                 List<string> seen = RunDialog(new RestartPrinterOmitBAS(), "127.0.0.1", printer.Port.ToString());
 
                 Assert.Contains(seen, s => s.Contains("Success"));
@@ -77,7 +77,7 @@ namespace Tests
         [Fact]
         public void Reboot_WithNoPrinterListening_ShowsConnectionFailed()
         {
-            Lang.Fill();
+            global::Customized_Panel.Customized_Panel.load_language();
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             int port = ((IPEndPoint)free.LocalEndpoint).Port;

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using Customized_Panel;
 using Customized_Panel.Global_Data;
 using Customized_Panel.Global_Data.ObjectStructure;
+using Customized_Panel.MainView.Both;
 using Customized_Panel.MainView.Label;
 using Xunit;
 
@@ -53,7 +54,9 @@ namespace Tests
             {
                 Environment.SetEnvironmentVariable("STANDIN_PRINTERS", "TSC Test=127.0.0.1:" + printer.Port);
                 DesignLabel();
+                UndoRedo.GetCurrentState().STR.Add(new VarStructure("STR1$", "abc", ""));
                 PrintLabel form = new PrintLabel(new Bitmap(8, 8));
+                Reflect.Field<CheckBox>(form, "checkBox_InitVar").Checked = true;
                 CheckedListBox printers = Reflect.Field<CheckedListBox>(form, "checkedList_printer");
                 printers.SetItemChecked(0, true);
                 PrintWithin(form);
@@ -66,6 +69,8 @@ namespace Tests
 
                 Assert.Contains(seen, s => s.Contains("Save completed."));
                 Assert.Equal(File.ReadAllBytes(Path.Combine(printer.Folder, "conn-1.bin")), File.ReadAllBytes(file));
+                // "Initialize Variable" sends the project's STR variables before the label.
+                Assert.Contains("STR1$ = \"abc\"\r\n", File.ReadAllText(file));
                 form.Dispose();
             }
         }
@@ -85,7 +90,7 @@ namespace Tests
         /// <summary>A new project whose first label holds a text, a QR code and a box.</summary>
         internal static PanelLabelStructure DesignLabel()
         {
-            Lang.Fill();
+            global::Customized_Panel.Customized_Panel.load_language();
             UndoRedo.Init();
             Global.CurrentShow = 1;
             Global.CurrentLabelIndex = 0;
@@ -168,20 +173,6 @@ namespace Tests
         public static void Call(object o, string handler)
         {
             o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
-        }
-    }
-
-    static class Lang
-    {
-        /// <summary>The language texts the printer dialogs read, where no language file set them.</summary>
-        public static void Fill()
-        {
-            foreach (string key in new[] { "Print Label", "Printers", "Preview", "Download Dynamic Images", "Initialize Label Settings",
-                                           "Initialize Variable", "Initialize Counter", "Print to file", "Sets", "Copies", "Download to Printer",
-                                           "Reboot Printer and Ignore BAS File", "OK", "Cancel", "Interface", "Ethernet", "Baud Rate", "IP Address",
-                                           "Port", "Invalid Value!!!", "Connection failed", "Printer is not ready", "Success", "Please wait" })
-                if (!Global.language_data.ContainsKey(key))
-                    Global.language_data[key] = key;
         }
     }
 }

@@ -28,9 +28,9 @@ namespace Tests
                         continue;
                     if (f.GetType().Name == "DialogForm")
                     {
-                        // Mono's FileDialog form: type the name, press Save.
+                        // Mono's FileDialog form: type the name, press Save or Open.
                         AllControls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
-                        AllControls(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                        AllControls(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open").PerformClick();
                         continue;
                     }
                     // Mono's MessageBox draws its text, kept in msgbox_text, instead of a label.

@@ -1,0 +1,79 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Customized_Panel;
+using Customized_Panel.Global_Data;
+using Customized_Panel.Global_Data.Key;
+using Customized_Panel.Global_Data.ObjectStructure;
+using Customized_Panel.Global_Data.ToolClass;
+using Xunit;
+using MainForm = Customized_Panel.Customized_Panel;
+
+namespace Tests
+{
+    /// <summary>The main form started as Program.Main starts it, driven through its own handlers.</summary>
+    public class MainFormTests
+    {
+        static MainForm Start()
+        {
+            MainForm.load_language();
+            MainForm.process_language();
+            var form = new MainForm();
+            Program.MainForm = form;
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static T Field<T>(MainForm form, string name) =>
+            (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        static void Click(MainForm form, string handler) =>
+            typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { form, new MouseEventArgs(MouseButtons.Left, 1, 10, 60, 0) });
+
+        [Fact]
+        public void Start_ShowsABlankProjectOnBothTabs_AndCloseAsksFirst()
+        {
+            var form = Start();
+            Assert.Equal(new[] { Field<RibbonTab>(form, "ribbonTab_TouchPanel"), Field<RibbonTab>(form, "ribbonTab_Label") },
+                Field<Ribbon>(form, "ribbon1").Tabs.Cast<RibbonTab>());
+            var state = UndoRedo.GetCurrentState();
+            Assert.Equal(Global.PanelNum, state.Panels.Count);
+            Assert.Equal(Global.LabelNum, state.Labels.Count);
+            Assert.All(state.Panels, p => Assert.Empty(p.Objects));
+            Assert.Same(Field<Panel>(form, "panel_doubleBufferedPanelContainer"), Global.doubleBufferedPanel.Parent);
+
+            // Closing asks first: No keeps the window open, Yes closes it.
+            var asked = UiHelpers.AnswerDialogs(() => form.Close(), DialogResult.No);
+            Assert.Contains(asked, text => text.Contains(Global.language_data["Do you really want to close?"].ToString()));
+            Assert.True(form.Visible);
+            UiHelpers.AnswerDialogs(() => form.Close(), DialogResult.Yes);
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void SaveThenLoad_ThroughTheRibbonButtons_BringsTheProjectBack()
+        {
+            var form = Start();
+            string path = Path.Combine(Path.GetTempPath(), "MainFormTests_" + Guid.NewGuid().ToString("N") + ".tsa");
+            UndoRedo.GetCurrentState().Panels[0].Objects.Add(new ShapeObjectStructure(true) { ObjectType = 1, ObjectLocation = new Point(10, 20).ToString(), ObjectSize = new Size(30, 40).ToString() });
+            string saved = XmlSerializeFunction.XmlSerialize(UndoRedo.GetCurrentState());
+
+            // Save of a project without a file asks for a name, then reports success.
+            var shown = UiHelpers.AnswerDialogs(() => Click(form, "ribbonButton_Save_Click"), DialogResult.OK, path);
+            Assert.Contains(shown, text => text.Contains(Global.language_data["Success"].ToString()));
+            Assert.True(File.Exists(path));
+
+            UndoRedo.Init();
+            UiHelpers.AnswerDialogs(() => Click(form, "ribbonButton_Load_Click"), DialogResult.OK, path);
+            Assert.Equal(saved, XmlSerializeFunction.XmlSerialize(UndoRedo.GetCurrentState()));
+            Assert.EndsWith(Path.GetFileName(path), form.Text);
+            UiHelpers.AnswerDialogs(() => form.Close(), DialogResult.Yes);
+            File.Delete(path);
+        }
+    }
+}
