@@ -327,10 +327,16 @@ namespace Tests
                 Scalable = true, IsVisible = true
             };
             Open(1, block);
-            using (Bitmap shot = canvas.GetPanelImg())
+            ViewObject view = View(block);
+            Assert.Equal(new Size(120, 60), view.Size);
+            using (var shot = new Bitmap(view.Width, view.Height))
+            using (Graphics g = Graphics.FromImage(shot))
             {
-                var inside = Enumerable.Range(10, 120).SelectMany(x => Enumerable.Range(10, 60).Select(y => shot.GetPixel(x, y)));
-                Assert.Contains(inside, c => c.R < 128 && c.G < 128 && c.B < 128);
+                g.Clear(Color.White);
+                typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(view, new object[] { new PaintEventArgs(g, new Rectangle(Point.Empty, view.Size)) });
+                var pixels = Enumerable.Range(0, shot.Width).SelectMany(x => Enumerable.Range(0, shot.Height).Select(y => shot.GetPixel(x, y)));
+                Assert.Contains(pixels, c => c.R < 128 && c.G < 128 && c.B < 128);
             }
         }
 
