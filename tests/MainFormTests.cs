@@ -19,6 +19,12 @@ namespace Tests
     {
         static MainForm Start()
         {
+            // Canvases that forms of earlier tests still build land first, so they can't replace this one's.
+            for (int i = 0; i < 20; i++)
+            {
+                System.Threading.Thread.Sleep(50);
+                Application.DoEvents();
+            }
             MainForm.load_language();
             MainForm.process_language();
             var form = new MainForm();
@@ -45,7 +51,14 @@ namespace Tests
             Assert.Equal(Global.PanelNum, state.Panels.Count);
             Assert.Equal(Global.LabelNum, state.Labels.Count);
             Assert.All(state.Panels, p => Assert.Empty(p.Objects));
-            Assert.Same(Field<Panel>(form, "panel_doubleBufferedPanelContainer"), Global.doubleBufferedPanel.Parent);
+            // The canvas is built by a background worker and shown when it has finished.
+            var container = Field<Panel>(form, "panel_doubleBufferedPanelContainer");
+            for (int i = 0; i < 100 && Global.doubleBufferedPanel.Parent != container; i++)
+            {
+                System.Threading.Thread.Sleep(50);
+                Application.DoEvents();
+            }
+            Assert.Same(container, Global.doubleBufferedPanel.Parent);
 
             // Closing asks first: No keeps the window open, Yes closes it.
             var asked = UiHelpers.AnswerDialogs(() => form.Close(), DialogResult.No);

@@ -91,6 +91,7 @@ namespace Tests
         internal static PanelLabelStructure DesignLabel()
         {
             global::Customized_Panel.Customized_Panel.load_language();
+            global::Customized_Panel.Customized_Panel.process_language();
             UndoRedo.Init();
             Global.CurrentShow = 1;
             Global.CurrentLabelIndex = 0;
