@@ -5,4 +5,5 @@ cd "$(dirname "$0")"
 dotnet build tests/Tests.csproj -c Release -nologo -v q -clp:ErrorsOnly
 dotnet build stubs/printer/Printer.csproj -c Release -nologo -v q -clp:ErrorsOnly
 export MONO_IOMAP=all MONO_REGISTRY_PATH="$PWD/bin/Release/net48/registry"
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests/bin/Release/net48/Tests.dll -noshadow -parallel none
+# A home of their own keeps the tests out of the user's registry (recent files).
+HOME="$(mktemp -d)" xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Release/net48/Tests.dll -noshadow -parallel none

@@ -98,8 +98,8 @@ namespace Tests
             PanelLabelStructure label = UndoRedo.GetCurrentState().Labels[0];
             label.LabelSensor = 1;
             label.LabelGap = 24;
-            label.Objects.Add(new LabelTextObjectStructure(true) { ObjectLocation = new Point(10, 20).ToString(), TextContent = "Hello" });
-            label.Objects.Add(new LabelBarcodeObjectStructure(true) { ObjectLocation = new Point(10, 80).ToString(), TextContent = "12345" });
+            label.Objects.Add(new LabelTextObjectStructure(true) { ObjectType = (int)ViewObject.PaintToolType.LabelText, ObjectLocation = new Point(10, 20).ToString(), TextContent = "Hello" });
+            label.Objects.Add(new LabelBarcodeObjectStructure(true) { ObjectType = (int)ViewObject.PaintToolType.LabelBarcode, ObjectLocation = new Point(10, 80).ToString(), TextContent = "12345" });
             label.Objects.Add(new ShapeObjectStructure(true) { ObjectType = 1, ObjectLocation = new Point(5, 5).ToString(), ObjectSize = new Size(200, 150).ToString(), BorderWidth = 2 });
             return label;
         }
