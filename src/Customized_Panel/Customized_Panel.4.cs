@@ -8,18 +8,13 @@ namespace Customized_Panel
 
         /// <summary>
         /// A second, independent set of outline and fill settings; changing these never alters the
-        /// unsuffixed fields above, and both sets start as a 1-pixel black unfilled outline.
+        /// unsuffixed fields (Customized_PanelUI.cs), and both sets start as a 1-pixel black unfilled outline.
         /// </summary>
         public static System.Drawing.Color PenBorderColor_L = System.Drawing.Color.Black;   //畫筆外框色
         public static int PenBorderWidth_L = 1;                                              //畫筆外框線寬
         public static bool BrushIsFill_L = false;                                            //是否為填滿色
         public static System.Drawing.Color BrushFillColor_L = System.Drawing.Color.Black;    //標靶填充色
 
-
-        /// <summary>
-        /// Static and readonly so every instance of this form shares one lock object for access to
-        /// the current panel.
-        /// </summary>
 
     }
 }
