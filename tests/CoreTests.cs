@@ -154,7 +154,11 @@ namespace Tests
             MainForm.load_language();
             MainForm.process_language();
 
-            var keys = File.ReadAllLines(Path.Combine(TestsDir(), "language-keys.txt")).Where(l => l != "").Select(l => l.Replace("\\r\\n", "\r\n"));
+            // Every key the program's sources read as Global.language_data["..."].
+            var keys = Directory.GetFiles(Path.Combine(TestsDir(), "..", "src"), "*.cs", SearchOption.AllDirectories)
+                .SelectMany(f => System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(f), @"language_data\[""((?:[^""\\]|\\.)*)""\]").Cast<System.Text.RegularExpressions.Match>())
+                .Select(m => System.Text.RegularExpressions.Regex.Unescape(m.Groups[1].Value)).Distinct().ToList();
+            Assert.True(keys.Count > 300);
             Assert.All(keys, k => Assert.IsType<string>(Global.language_data[k]));
             Assert.Equal("Key", Global.language_data["_Key"]);
             // A language file line: key and translation at the first '=', with \r\n escapes.
