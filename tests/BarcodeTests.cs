@@ -39,20 +39,15 @@ namespace Tests
             return barcode;
         }
 
-        static T Control<T>(EditLabelBarcodeObject editor, string name) =>
-            (T)typeof(EditLabelBarcodeObject).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
-
         /// <summary>Picks the symbology by its shown name, sets X to 10 mm and presses OK.</summary>
         static string Edit(LabelBarcodeObjectStructure barcode, string symbology, System.Action<EditLabelBarcodeObject> options = null)
         {
             using (var editor = new EditLabelBarcodeObject(barcode.ObjectID))
             {
-                Control<ComboBox>(editor, "comboBox_BarcodeType").Text = symbology;
+                Reflect.Field<ComboBox>(editor, "comboBox_BarcodeType").Text = symbology;
                 options?.Invoke(editor);
-                Control<TextBox>(editor, "textBox_X").Text = "10";
-                UiHelpers.AnswerDialogs(() =>
-                    typeof(EditLabelBarcodeObject).GetMethod("button_OK_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(editor, new object[] { null, System.EventArgs.Empty }));
+                Reflect.Field<TextBox>(editor, "textBox_X").Text = "10";
+                UiHelpers.AnswerDialogs(() => Reflect.Click(editor, "button_OK_Click"));
                 Assert.Equal(DialogResult.OK, editor.DialogResult);
             }
             Assert.NotEmpty(barcode.BitmapData);
@@ -74,7 +69,7 @@ namespace Tests
         public void AztecCode_MenuSymbolChosenInTheEditor_IsSentAsFlag()
         {
             var barcode = NewBarcode();
-            string command = Edit(barcode, "Aztec", editor => Control<ComboBox>(editor, "comboBox_AZTEC_MenuSymbol").SelectedIndex = 1);
+            string command = Edit(barcode, "Aztec", editor => Reflect.Field<ComboBox>(editor, "comboBox_AZTEC_MenuSymbol").SelectedIndex = 1);
 
             Assert.Equal((int)TSPLBarcodeTypeDataIdx.Barcode_AZTEC, barcode.BarcodeType);
             Assert.Equal("AZTEC 80, 0, 0, 6, 0, 0, 1, 1, 0, \"AZTEC\"\r\n", command);

@@ -307,10 +307,8 @@ namespace Tests
             Open(show, a, b);
             DragCanvas(0, 0, 200, 150);
 
-            var item = typeof(MainForm).GetField("ribbonButton_HL", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-            object args = Activator.CreateInstance(typeof(RibbonItemEventArgs), item);
-            typeof(MainForm).GetMethod("ribbonButton_Align_DropDownItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { item, args });
+            var item = Reflect.Field<RibbonButton>(form, "ribbonButton_HL");
+            Reflect.Call(form, "ribbonButton_Align_DropDownItemClicked", item, new RibbonItemEventArgs(item));
 
             Assert.Equal(new Point(10, 60).ToString(), Stored(b));
             Assert.Equal((int)Global.StateDescription.MoveObject, UndoRedo.GetCurrentStateDescription());

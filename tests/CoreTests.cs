@@ -27,14 +27,8 @@ namespace Tests
             Global.CurrentShow = 0;
             Global.CurrentPanelIndex = 0;
             Global.CurrentLabelIndex = 0;
-            Call(form, "init_defaultPanel");
+            Reflect.Call(form, "init_defaultPanel");
             return form;
-        }
-
-        static void Call(MainForm form, string name, params object[] args)
-        {
-            var method = typeof(MainForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
-            method.Invoke(form, args.Length == 0 ? null : args);
         }
 
         static string TempProject()
@@ -119,13 +113,13 @@ namespace Tests
             UndoRedo.GetCurrentState().Panels[0].AddState(new List<BaseObjectStructure> { shape }, UndoRedo.State.Add_Object);
             Assert.Equal(UndoRedo.State.Add_Object, UndoRedo.GetCurrentStateDescription());
 
-            Call(form, "ribbonButton_Undo_Click", null, null);
+            Reflect.Call(form, "ribbonButton_Undo_Click", null, null);
             object removed = UndoRedo.GetObjectByID(shape.ObjectID);
             Assert.Null(removed);
             Assert.False(UndoRedo.CheckUndoButtonState());
             Assert.Equal(UndoRedo.State.Add_Object, UndoRedo.GetNextStateDescription());
 
-            Call(form, "ribbonButton_Redo_Click", null, null);
+            Reflect.Call(form, "ribbonButton_Redo_Click", null, null);
             Assert.Equal(shape.ObjectSize, (string)UndoRedo.GetObjectByID(shape.ObjectID).ObjectSize);
             Assert.Single(Global.doubleBufferedPanel.Controls.Cast<object>());
             Assert.False(UndoRedo.CheckRedoButtonState());

@@ -20,11 +20,7 @@ namespace Tests
             UndoRedo.Init();
         }
 
-        static object Call(object form, string method, params object[] args) =>
-            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
-
-        static DataGridView Grid(CSVFileEditor editor) =>
-            (DataGridView)typeof(CSVFileEditor).GetField("dataGridView_CSV", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
+        static DataGridView Grid(CSVFileEditor editor) => Reflect.Field<DataGridView>(editor, "dataGridView_CSV");
 
         [Fact]
         public void LoadBuildInCSV_ReadsQuotedCommasQuotesLineBreaksAndNonAscii()
@@ -50,9 +46,9 @@ namespace Tests
 
             var editor = new CSVFileEditor(1);
             // The encoding preview opens with the default encoding chosen and is confirmed.
-            var shown = UiHelpers.AnswerDialogs(() => Call(editor, "LoadCSVFile", file), DialogResult.OK);
+            var shown = UiHelpers.AnswerDialogs(() => Reflect.Call(editor, "LoadCSVFile", file), DialogResult.OK);
             Assert.Single(shown);
-            Call(editor, "button_OK_Click", null, EventArgs.Empty);
+            Reflect.Call(editor, "button_OK_Click", null, EventArgs.Empty);
 
             DatabaseStructure db = UndoRedo.Database[1];
             Assert.Equal(2, db.RowCount);
@@ -73,7 +69,7 @@ namespace Tests
 
             var editor = new CSVFileEditor(2);
             Grid(editor).Rows[1].Cells[1].Value = "Rye \"bread\", sliced";
-            Call(editor, "button_OK_Click", null, EventArgs.Empty);
+            Reflect.Call(editor, "button_OK_Click", null, EventArgs.Empty);
 
             Assert.Equal(2, UndoRedo.Database[2].RowCount);
             Assert.Equal(new[] { "2", "Rye \"bread\", sliced" }, UndoRedo.Database[2].csvData[2]);

@@ -98,7 +98,7 @@ namespace Tests
             Reflect.Field<TextBox>(link, "textBox_IP").Text = ip;
             Reflect.Field<TextBox>(link, "textBox_Port").Text = port;
             dialog.Show();
-            List<string> seen = UiHelpers.AnswerDialogs(() => Reflect.Call(dialog, "button_OK_Click"));
+            List<string> seen = UiHelpers.AnswerDialogs(() => Reflect.Click(dialog, "button_OK_Click"));
             dialog.Dispose();
             return seen;
         }

@@ -22,30 +22,23 @@ namespace Tests
             FieldInfo mainForm = typeof(UndoRedo).Assembly.GetType("Customized_Panel.Global_Data.Key.Program").GetField("MainForm");
             if (mainForm.GetValue(null) == null)
                 mainForm.SetValue(null, new global::Customized_Panel.Customized_Panel());
-            Call(mainForm.GetValue(null), "init_defaultPanel");
+            Reflect.Call(mainForm.GetValue(null), "init_defaultPanel");
         }
 
-        static object Call(object form, string method, params object[] args) =>
-            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
-
-        static void Click(object form, string method) => Call(form, method, null, EventArgs.Empty);
-
-        static T Member<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
         [Fact]
         public void NoVariableNameOrNonNumericValue_IsRefused()
         {
             NewProject();
             var form = new InitializeVar();
-            var strGrid = Member<DataGridView>(form, "dataGridView_STR_List");
-            Member<ComboBox>(form, "comboBox_STR_VAR").SelectedIndex = -1;
-            Assert.Empty(UiHelpers.AnswerDialogs(() => Click(form, "button_STR_Add_Click")));
+            var strGrid = Reflect.Field<DataGridView>(form, "dataGridView_STR_List");
+            Reflect.Field<ComboBox>(form, "comboBox_STR_VAR").SelectedIndex = -1;
+            Assert.Empty(UiHelpers.AnswerDialogs(() => Reflect.Click(form, "button_STR_Add_Click")));
             Assert.Equal(5, strGrid.Rows.Count);
 
-            var valGrid = Member<DataGridView>(form, "dataGridView_VAL_List");
+            var valGrid = Reflect.Field<DataGridView>(form, "dataGridView_VAL_List");
             valGrid.Rows[2].Cells[1].Value = "12abc";
-            var shown = UiHelpers.AnswerDialogs(() => Call(form, "dataGridView_VAL_List_CellEndEdit", valGrid, new DataGridViewCellEventArgs(1, 2)));
+            var shown = UiHelpers.AnswerDialogs(() => Reflect.Call(form, "dataGridView_VAL_List_CellEndEdit", valGrid, new DataGridViewCellEventArgs(1, 2)));
             // The "Invalid Value!!!" message box, then the value is reset.
             Assert.Single(shown);
             Assert.Equal("0", valGrid.Rows[2].Cells[1].Value);
@@ -56,12 +49,12 @@ namespace Tests
         {
             NewProject();
             var form = new InitializeVar();
-            Member<ComboBox>(form, "comboBox_VAL_VAR").SelectedItem = "VAL7";
-            Member<NumericUpDown>(form, "numericUpDown_VAL_VALUE").Value = 12.5m;
-            Click(form, "button_VAL_Add_Click");
-            Member<TextBox>(form, "textBox_STR_Value").Text = "Zürich";
-            Click(form, "button_STR_Add_Click");
-            Click(form, "button_OK_Click");
+            Reflect.Field<ComboBox>(form, "comboBox_VAL_VAR").SelectedItem = "VAL7";
+            Reflect.Field<NumericUpDown>(form, "numericUpDown_VAL_VALUE").Value = 12.5m;
+            Reflect.Click(form, "button_VAL_Add_Click");
+            Reflect.Field<TextBox>(form, "textBox_STR_Value").Text = "Zürich";
+            Reflect.Click(form, "button_STR_Add_Click");
+            Reflect.Click(form, "button_OK_Click");
 
             State state = UndoRedo.GetCurrentState();
             Assert.Equal(6, state.VAL.Count);
@@ -76,14 +69,14 @@ namespace Tests
         {
             NewProject();
             var form = new Form_BASFile();
-            Click(form, "Form1_Load");
-            Member<TextBox>(form, "textBox_Name").Text = "AUTO";
-            Member<RichTextBox>(form, "richTextBox_BAS").Text = "A=1\nEND";
+            Reflect.Click(form, "Form1_Load");
+            Reflect.Field<TextBox>(form, "textBox_Name").Text = "AUTO";
+            Reflect.Field<RichTextBox>(form, "richTextBox_BAS").Text = "A=1\nEND";
             // Switching to the second slot stores the first one.
-            Member<RadioButton>(form, "radioButton2").Checked = true;
-            Member<TextBox>(form, "textBox_Name").Text = "SECOND";
-            Member<RichTextBox>(form, "richTextBox_BAS").Text = "B=2";
-            Click(form, "button_OK_Click");
+            Reflect.Field<RadioButton>(form, "radioButton2").Checked = true;
+            Reflect.Field<TextBox>(form, "textBox_Name").Text = "SECOND";
+            Reflect.Field<RichTextBox>(form, "richTextBox_BAS").Text = "B=2";
+            Reflect.Click(form, "button_OK_Click");
 
             Assert.Equal("AUTO", UndoRedo.BASFiles[0].ObjectName);
             Assert.Equal("A=1\r\nEND", UndoRedo.BASFiles[0].DATA);

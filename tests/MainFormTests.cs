@@ -34,25 +34,21 @@ namespace Tests
             return form;
         }
 
-        static T Field<T>(MainForm form, string name) =>
-            (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
         static void Click(MainForm form, string handler) =>
-            typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { form, new MouseEventArgs(MouseButtons.Left, 1, 10, 60, 0) });
+            Reflect.Click(form, handler, new MouseEventArgs(MouseButtons.Left, 1, 10, 60, 0));
 
         [Fact]
         public void Start_ShowsABlankProjectOnBothTabs_AndCloseAsksFirst()
         {
             var form = Start();
-            Assert.Equal(new[] { Field<RibbonTab>(form, "ribbonTab_TouchPanel"), Field<RibbonTab>(form, "ribbonTab_Label") },
-                Field<Ribbon>(form, "ribbon1").Tabs.Cast<RibbonTab>());
+            Assert.Equal(new[] { Reflect.Field<RibbonTab>(form, "ribbonTab_TouchPanel"), Reflect.Field<RibbonTab>(form, "ribbonTab_Label") },
+                Reflect.Field<Ribbon>(form, "ribbon1").Tabs.Cast<RibbonTab>());
             var state = UndoRedo.GetCurrentState();
             Assert.Equal(Global.PanelNum, state.Panels.Count);
             Assert.Equal(Global.LabelNum, state.Labels.Count);
             Assert.All(state.Panels, p => Assert.Empty(p.Objects));
             // The canvas is built by a background worker and shown when it has finished.
-            var container = Field<Panel>(form, "panel_doubleBufferedPanelContainer");
+            var container = Reflect.Field<Panel>(form, "panel_doubleBufferedPanelContainer");
             for (int i = 0; i < 100 && Global.doubleBufferedPanel.Parent != container; i++)
             {
                 System.Threading.Thread.Sleep(50);

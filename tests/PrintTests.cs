@@ -65,7 +65,7 @@ namespace Tests
                 printers.SetItemChecked(0, false);
                 Reflect.Field<CheckBox>(form, "check_printtofile").Checked = true;
                 string file = Path.Combine(printer.Folder, "label.txt");
-                List<string> seen = UiHelpers.AnswerDialogs(() => Reflect.Call(form, "button_print_Click"), DialogResult.OK, file);
+                List<string> seen = UiHelpers.AnswerDialogs(() => Reflect.Click(form, "button_print_Click"), DialogResult.OK, file);
 
                 Assert.Contains(seen, s => s.Contains("Save completed."));
                 Assert.Equal(File.ReadAllBytes(Path.Combine(printer.Folder, "conn-1.bin")), File.ReadAllBytes(file));
@@ -82,7 +82,7 @@ namespace Tests
         /// </summary>
         static void PrintWithin(PrintLabel form)
         {
-            Thread print = new Thread(() => Reflect.Call(form, "button_print_Click")) { IsBackground = true };
+            Thread print = new Thread(() => Reflect.Click(form, "button_print_Click")) { IsBackground = true };
             print.Start();
             Assert.True(print.Join(30000), "Print did not finish: is winspool.Drv next to the program?");
         }
@@ -161,19 +161,6 @@ namespace Tests
             process.WaitForExit();
             process.Dispose();
             Directory.Delete(Folder, true);
-        }
-    }
-
-    static class Reflect
-    {
-        public static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        public static void Call(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
         }
     }
 }

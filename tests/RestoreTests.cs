@@ -25,9 +25,7 @@ namespace Tests
             Global.CurrentShow = 1;
             Global.CurrentLabelIndex = 0;
             UndoRedo.Init();
-            UiHelpers.AnswerDialogs(() =>
-                typeof(MainForm).GetMethod("RestoreFromFile", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { Encoding.UTF8.GetBytes(script) }));
+            UiHelpers.AnswerDialogs(() => Reflect.Call(form, "RestoreFromFile", Encoding.UTF8.GetBytes(script)));
             return UndoRedo.GetCurrentState().Labels[0];
         }
 

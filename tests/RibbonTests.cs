@@ -10,9 +10,6 @@ namespace Tests
     /// <summary>The main form's ribbon (stubs/Ribbon.cs) runs the handlers its Designer wires.</summary>
     public class RibbonTests
     {
-        static T Field<T>(MainForm form, string name) =>
-            (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
         [Fact]
         public void LabelTabAndGridButton_RunTheFormsHandlers()
         {
@@ -23,18 +20,18 @@ namespace Tests
                 Global.CurrentShow = 0;
                 Global.CurrentPanelIndex = 0;
                 Global.CurrentLabelIndex = 0;
-                typeof(MainForm).GetMethod("init_defaultPanel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-                var ribbon = Field<Ribbon>(form, "ribbon1");
+                Reflect.Call(form, "init_defaultPanel");
+                var ribbon = Reflect.Field<Ribbon>(form, "ribbon1");
 
                 // Choosing the label tab (what its tab button does) runs ribbon1_ActiveTabChanged:
                 // the label view is shown and the panel manager on the right is collapsed.
-                ribbon.ActiveTab = Field<RibbonTab>(form, "ribbonTab_Label");
+                ribbon.ActiveTab = Reflect.Field<RibbonTab>(form, "ribbonTab_Label");
                 Assert.Equal(1, Global.CurrentShow);
-                Assert.True(Field<SplitContainer>(form, "splitContainer_Panel").Panel2Collapsed);
+                Assert.True(Reflect.Field<SplitContainer>(form, "splitContainer_Panel").Panel2Collapsed);
 
                 // A click on the grid button (raised as a user click raises it) runs
                 // ribbonButton_Grid_Click, which checks the button.
-                var grid = Field<RibbonButton>(form, "ribbonButton_Grid");
+                var grid = Reflect.Field<RibbonButton>(form, "ribbonButton_Grid");
                 typeof(RibbonItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 20, 60, 0) });
                 Assert.True(grid.Checked);

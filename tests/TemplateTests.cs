@@ -44,7 +44,7 @@ namespace Tests
             var form = new MainForm();
             Program.MainForm = form;
             Global.CurrentShow = 0;
-            typeof(MainForm).GetMethod("init_defaultPanel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            Reflect.Call(form, "init_defaultPanel");
             var state = UndoRedo.GetCurrentState();
             var click = typeof(MainForm).GetMethod("ribbonButton_Template1_Click", BindingFlags.NonPublic | BindingFlags.Instance);
             object[] args = { null, new MouseEventArgs(MouseButtons.Left, 1, 10, 40, 0) };

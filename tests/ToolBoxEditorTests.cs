@@ -53,9 +53,6 @@ namespace Tests
             return t;
         }
 
-        static T Member<T>(object control, string name) =>
-            (T)control.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
-
         static ToolBoxObjectStructure Stored(long id) => (ToolBoxObjectStructure)UndoRedo.GetObjectByID(id);
 
         [Fact]
@@ -63,7 +60,7 @@ namespace Tests
         {
             var t = Drop(ToolBoxObjectStructure.ToolBoxObjectTypes.PressSwitchPanel, "0");
             var editor = new SwitchPanelControl(t.ObjectID);
-            Member<ListBox>(editor, "listBox_Panel").SelectedIndex = 3;
+            Reflect.Field<ListBox>(editor, "listBox_Panel").SelectedIndex = 3;
             Assert.Equal("3", Stored(t.ObjectID).ReferenceVariable);
         }
 
@@ -72,9 +69,9 @@ namespace Tests
         {
             var t = Drop(ToolBoxObjectStructure.ToolBoxObjectTypes.PrintLabel, "0", "1", "1");
             var editor = new PrintLabelControl(t.ObjectID);
-            Member<ListBox>(editor, "listBox_Label").SelectedIndex = 2;
-            Member<NumericUpDown>(editor, "numericUpDown_Sets").Value = 5;
-            Member<NumericUpDown>(editor, "numericUpDown_Copies").Value = 12;
+            Reflect.Field<ListBox>(editor, "listBox_Label").SelectedIndex = 2;
+            Reflect.Field<NumericUpDown>(editor, "numericUpDown_Sets").Value = 5;
+            Reflect.Field<NumericUpDown>(editor, "numericUpDown_Copies").Value = 12;
             var stored = Stored(t.ObjectID);
             Assert.Equal(new[] { "2", "5", "12" }, new[] { stored.ReferenceVariable, stored.Option1, stored.Option2 });
         }
@@ -85,10 +82,10 @@ namespace Tests
             string[] allOn = Array.ConvertAll(DefaultSystemMenu.DensityMenu, x => true.ToString());
             var t = Drop(ToolBoxObjectStructure.ToolBoxObjectTypes.Density, false.ToString(), Join(allOn));
             var editor = new SystemMenuControl(t.ObjectID);
-            var list = Member<CheckedListBox>(editor, "checkedListBox_Items");
+            var list = Reflect.Field<CheckedListBox>(editor, "checkedListBox_Items");
             Assert.Equal(DefaultSystemMenu.DensityMenu.Length, list.Items.Count);
             list.SetItemChecked(1, false);
-            Member<CheckBox>(editor, "checkBox_ShowText").Checked = true;
+            Reflect.Field<CheckBox>(editor, "checkBox_ShowText").Checked = true;
 
             string[] flags = Split(Stored(t.ObjectID).Option1);
             Assert.Equal(allOn.Length, flags.Length);
@@ -113,7 +110,7 @@ namespace Tests
             Assert.Equal("STR0$", fields[1]);
             Assert.True(editor.ConfirmChange());
             // A second editor on the same object lists the stored event.
-            Assert.Equal(1, Member<ListBox>(new CompoundEventControl(t.ObjectID), "listBox_Events").Items.Count);
+            Assert.Equal(1, Reflect.Field<ListBox>(new CompoundEventControl(t.ObjectID), "listBox_Events").Items.Count);
         }
 
         [Fact]

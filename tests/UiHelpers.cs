@@ -56,4 +56,24 @@ namespace Tests
             }
         }
     }
+
+    /// <summary>The forms' private controls and handlers, reached as the Designer wires them.</summary>
+    static class Reflect
+    {
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        public static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        /// <summary>Runs an event handler as a click on o raises it (e: EventArgs.Empty unless given).</summary>
+        public static void Click(object o, string handler, EventArgs e = null)
+        {
+            Call(o, handler, o, e ?? EventArgs.Empty);
+        }
+    }
 }
