@@ -42,16 +42,17 @@ namespace Tests
         {
             NewProject();
             string file = Path.Combine(Path.GetTempPath(), "csvtests_import.csv");
-            File.WriteAllText(file, "Code,Item\r\n2,\"Tea, green\"\r\n1,Käse\r\n", new UTF8Encoding(true));
+            // It ends with an empty line, which adds no row.
+            File.WriteAllText(file, "Code,Item\r\n2,\"Tea, green\"\r\n1,Käse\r\n3,Milk\r\n\r\n", new UTF8Encoding(true));
 
             var editor = new CSVFileEditor(1);
-            // The encoding preview opens with the default encoding chosen and is confirmed.
-            var shown = UiHelpers.AnswerDialogs(() => Reflect.Call(editor, "LoadCSVFile", file), DialogResult.OK);
+            // Load: the file is chosen, the encoding preview opens with the default encoding chosen and is confirmed.
+            var shown = UiHelpers.AnswerDialogs(() => Reflect.Click(editor, "button_Load_Click"), DialogResult.OK, file);
             Assert.Single(shown);
             Reflect.Call(editor, "button_OK_Click", null, EventArgs.Empty);
 
             DatabaseStructure db = UndoRedo.Database[1];
-            Assert.Equal(2, db.RowCount);
+            Assert.Equal(3, db.RowCount);
             Assert.Equal(new[] { "Code", "Item" }, db.getKeyList());
             Assert.Equal(new[] { "1", "Käse" }, db.csvData[1]);
             Assert.Equal(0, UndoRedo.Database[0].csvData.Count);

@@ -114,7 +114,8 @@ namespace Customized_Panel.MainView.Both
                 {
                     while (reader.ReadRow(rs))
                     {
-                        csvData.Add(rs.ToArray());
+                        if (rs.Count > 0)
+                            csvData.Add(rs.ToArray());
                     }
                 }
             }
