@@ -84,5 +84,33 @@ namespace Tests
             UiHelpers.AnswerDialogs(() => form.Close(), DialogResult.Yes);
             File.Delete(path);
         }
+
+        [Fact]
+        public void New_WithA300DpiPrinter_ShowsTheWholeLabelOnTheLabelTab()
+        {
+            var form = Start();
+            // The New dialog gets 300 dpi chosen and its own OK pressed.
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<New_Graph>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                Reflect.Field<ComboBox>(dialog, "comboBox_DPI").SelectedItem = "300";
+                Reflect.Click(dialog, "button_OK_Click");
+            };
+            timer.Start();
+            Click(form, "file_menu_new_Click");
+            timer.Dispose();
+            Reflect.Field<Ribbon>(form, "ribbon1").ActiveTab = Reflect.Field<RibbonTab>(form, "ribbonTab_Label");
+
+            // The default label, 812x507 dots at 203 dpi, is 1200x749 dots at 300 dpi, shown at 50%.
+            Assert.Equal(300, UndoRedo.GetCurrentState().DPI);
+            Assert.Equal(new Size(600, 375), Global.doubleBufferedPanel.Size);
+            UiHelpers.AnswerDialogs(() => form.Close(), DialogResult.Yes);
+            Global.printerDPI = 203;
+            Global.LabellRatio = 1;
+        }
     }
 }

@@ -323,7 +323,10 @@ namespace Customized_Panel.Global_Data
 
             DoubleBufferedPanel canvas = new DoubleBufferedPanel(ratio, page.Objects, Global.CurrentShow, index, isPanel);
             Size size = Parser.string2size(page.ObjectSize);
-            canvas.Size = new Size(Convert.ToInt32(size.Width * ratio, CultureInfo.InvariantCulture), Convert.ToInt32(size.Height * ratio, CultureInfo.InvariantCulture));
+            // A label's size is kept in 203-dpi dots and its objects in printer dots, so the label
+            // canvas is scaled to the printer's dots first.
+            double scale = isPanel ? ratio : ratio * state.DPI / 203;
+            canvas.Size = new Size(Convert.ToInt32(size.Width * scale, CultureInfo.InvariantCulture), Convert.ToInt32(size.Height * scale, CultureInfo.InvariantCulture));
             if (isPanel)
             {
                 canvas.Name = "Panel" + index;
@@ -361,13 +364,14 @@ namespace Customized_Panel.Global_Data
         }
 
         /// <summary>
-        /// A monochrome picture of the current label at its own size (ratio 1), without selection
-        /// marks.
+        /// A monochrome picture of the current label at its own size in printer dots (ratio 1),
+        /// without selection marks.
         /// </summary>
         public static Image GetCurrentPreviewImage()
         {
             PanelLabelStructure label = state.Labels[Global.CurrentLabelIndex];
             Size size = Parser.string2size(label.ObjectSize);
+            size = new Size(Convert.ToInt32(size.Width * state.DPI / 203.0, CultureInfo.InvariantCulture), Convert.ToInt32(size.Height * state.DPI / 203.0, CultureInfo.InvariantCulture));
             using (DoubleBufferedPanel canvas = new DoubleBufferedPanel(1.0, label.Objects, 1, Global.CurrentLabelIndex, false))
             {
                 canvas.Name = "Label" + Global.CurrentLabelIndex;
