@@ -5,6 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using Customized_Panel;
@@ -50,6 +52,54 @@ namespace Tests
         }
 
         [Fact]
+        public void Download_FromTheModalDialog_ClosesTheWaitingDialogAndTheDialog()
+        {
+            using (PrinterStandIn printer = new PrinterStandIn())
+            {
+                PrintTests.DesignLabel();
+                SendToPrinter dialog = new SendToPrinter();
+                PrinterLinkControl link = Reflect.Field<PrinterLinkControl>(dialog, "printerLink");
+                Reflect.Field<RadioButton>(link, "radioButton_Ethernet").Checked = true;
+                Reflect.Field<TextBox>(link, "textBox_IP").Text = "127.0.0.1";
+                Reflect.Field<TextBox>(link, "textBox_Port").Text = printer.Port.ToString();
+                // As under a window manager that leaves the focus there, the dialog stays the active form.
+                dialog.Shown += (s, e) =>
+                {
+                    SetActiveWindow(dialog.Handle);
+                    dialog.BeginInvoke((Action)(() => Reflect.Click(dialog, "button_OK_Click")));
+                };
+                // Answers the message box; a waiting dialog still open after 10 s is recorded and ended.
+                List<string> seen = new List<string>();
+                int ticks = 0;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != dialog).ToList())
+                    {
+                        if (!(f is TimeWaitingDialog_BGWorker))
+                        {
+                            seen.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
+                            f.DialogResult = DialogResult.OK;
+                        }
+                        else if (++ticks > 200)
+                        {
+                            seen.Add("still waiting");
+                            f.DialogResult = DialogResult.Cancel;
+                        }
+                    }
+                };
+                timer.Start();
+                DialogResult result = dialog.ShowDialog();
+                SetActiveWindow(IntPtr.Zero);
+                timer.Dispose();
+                dialog.Dispose();
+
+                Assert.Equal(new[] { "Success" }, seen);
+                Assert.Equal(DialogResult.OK, result);
+            }
+        }
+
+        [Fact]
         public void Download_RefusesAnEmptyOrWrongAddress()
         {
             PrintTests.DesignLabel();
@@ -89,6 +139,23 @@ namespace Tests
 
             Assert.Contains(seen, s => s.Contains("Connection failed"));
         }
+
+        /// <summary>
+        /// Marks window as the active one, as a window manager does (the root window's
+        /// _NET_ACTIVE_WINDOW), which Mono takes for Form.ActiveForm.
+        /// </summary>
+        static void SetActiveWindow(IntPtr window)
+        {
+            IntPtr display = XOpenDisplay(null);
+            XChangeProperty(display, XDefaultRootWindow(display), XInternAtom(display, "_NET_ACTIVE_WINDOW", false), (IntPtr)33, 32, 0, ref window, 1);
+            XCloseDisplay(display);
+        }
+
+        [DllImport("libX11")] static extern IntPtr XOpenDisplay(string name);
+        [DllImport("libX11")] static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11")] static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport("libX11")] static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type, int format, int mode, ref IntPtr data, int count);
+        [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
 
         /// <summary>Shows the dialog, chooses Ethernet with the given address and presses OK.</summary>
         static List<string> RunDialog(Form dialog, string ip, string port)

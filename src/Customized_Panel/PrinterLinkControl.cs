@@ -127,6 +127,8 @@ namespace Customized_Panel
             wait.setProgressChangedEventHandler((s, e) => wait.setLabelText(text + "... " + e.ProgressPercentage + "%"));
             // An exception in the worker ends it with the message above.
             wait.setDoWork((s, e) => message = Transfer(blocks, queryStatus, wait));
+            // Mono ignores Close() on a modal form that is not the active one; a DialogResult ends it.
+            wait.setRunWorkerCompleted((s, e) => wait.DialogResult = DialogResult.OK);
             wait.ShowDialog(FindForm());
             return message;
         }
