@@ -339,6 +339,26 @@ namespace Tests
         }
 
         [Fact]
+        public void PanelPicture_HoldsTheObjectsInTheirOrder()
+        {
+            var a = Shape(Tool.Rectangle, 10, 10, 60, 40);
+            var b = Shape(Tool.Rectangle, 40, 30, 60, 40);
+            a.IsFill = b.IsFill = true;
+            a.FillColor = Color.Red.ToArgb();
+            b.FillColor = Color.Blue.ToArgb();
+            Open(0, a, b);
+            // Index 0 is the top of the z-order.
+            int top = canvas.Controls.GetChildIndex(View(a)) == 0 ? a.FillColor : b.FillColor;
+            using (Bitmap picture = canvas.GetPanelImg())
+            {
+                Assert.Equal(a.FillColor, picture.GetPixel(20, 20).ToArgb());
+                Assert.Equal(b.FillColor, picture.GetPixel(90, 60).ToArgb());
+                Assert.Equal(top, picture.GetPixel(50, 40).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), picture.GetPixel(150, 150).ToArgb());
+            }
+        }
+
+        [Fact]
         public void DoubleClick_OpensTheObjectsEditor()
         {
             var a = Shape(Tool.Rectangle, 10, 10, 50, 40);

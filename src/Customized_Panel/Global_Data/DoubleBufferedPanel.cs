@@ -1468,6 +1468,7 @@ namespace Customized_Panel.Global_Data
             InvertZOrderOfControls(this);
             Bitmap H = new Bitmap(this.Width, this.Height);
             this.DrawToBitmap(H, new Rectangle(0, 0, this.Width, this.Height));
+            DrawChildrenToBitmap(H);
             // The capture is reduced to 1 bit per pixel for the monochrome preview. The 32bpp
             // intermediate is disposed here, and the caller owns the returned bitmap.
             Bitmap a2 = H.Clone(new Rectangle(0, 0, H.Width, H.Height), PixelFormat.Format1bppIndexed);
@@ -1487,9 +1488,23 @@ namespace Customized_Panel.Global_Data
             // directly. The caller must dispose it.
             Bitmap H = new Bitmap(this.Width, this.Height, PixelFormat.Format24bppRgb);
             this.DrawToBitmap(H, new Rectangle(0, 0, this.Width, this.Height));
+            DrawChildrenToBitmap(H);
             InvertZOrderOfControls(this);
             this.ResumeLayout();
             return H;
+        }
+
+        /// <summary>
+        /// Mono's DrawToBitmap paints the panel without its children, so each visible child is
+        /// drawn at its place over it. The z-order is inverted meanwhile, so index 0 is the bottom.
+        /// </summary>
+        private void DrawChildrenToBitmap(Bitmap bitmap)
+        {
+            foreach (Control c in this.Controls)
+            {
+                if (c.Visible)
+                    c.DrawToBitmap(bitmap, c.Bounds);
+            }
         }
 
         /// <summary>
