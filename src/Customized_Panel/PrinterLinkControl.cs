@@ -116,7 +116,8 @@ namespace Customized_Panel
         /// <summary>
         /// Opens the link taken by CheckInput, sends each block in order and closes the link, while a
         /// waiting dialog shows the progress. With queryStatus the printer is first asked for its
-        /// status (&lt;ESC&gt;!?) and must answer 00 (ready). Returns the message for the user.
+        /// status (&lt;ESC&gt;!?) and must answer 00 (ready), except over COM: ComComm hands no
+        /// reply to its caller. Returns the message for the user.
         /// </summary>
         public string Run(List<byte[]> blocks, bool queryStatus, string text)
         {
@@ -139,7 +140,7 @@ namespace Customized_Panel
                 return Global.language_data["Connection failed"].ToString();
             try
             {
-                if (queryStatus && ReadStatus() != 0)
+                if (queryStatus && link != Link.COM && ReadStatus() != 0)
                     return Global.language_data["Printer is not ready"].ToString();
                 for (int i = 0; i < blocks.Count; i++)
                 {
@@ -191,12 +192,10 @@ namespace Customized_Panel
 
         /// <summary>
         /// Sends &lt;ESC&gt;!? and returns the status byte (0 = ready), or -1 when no answer comes
-        /// within 2 s. ComComm hands no reply to its caller, so a COM printer counts as ready.
+        /// within 2 s.
         /// </summary>
         private int ReadStatus()
         {
-            if (link == Link.COM)
-                return 0;
             if (!Send(new byte[] { 0x1B, 0x21, 0x3F }))
                 return -1;
             byte[] status = new byte[1];
