@@ -19,23 +19,35 @@ namespace Customized_Panel
     public class SendToPrinter : Form
     {
         private IContainer components;
-        private PrinterLinkControl printerLink;
+        protected PrinterLinkControl printerLink;
         private Button button_OK;
         private Button button_Cancel;
 
         public SendToPrinter()
         {
             InitializeComponent();
-            this.Text = Global.language_data["Download to Printer"].ToString();
+            this.Text = Title;
             this.button_OK.Text = Global.language_data["OK"].ToString();
             this.button_Cancel.Text = Global.language_data["Cancel"].ToString();
         }
 
-        private void button_OK_Click(object sender, EventArgs e)
+        /// <summary>The dialog's title, also the text of the waiting dialog.</summary>
+        protected virtual string Title
+        {
+            get { return Global.language_data["Download to Printer"].ToString(); }
+        }
+
+        /// <summary>Whether the printer is asked for its status before the blocks are sent.</summary>
+        protected virtual bool QueryStatus
+        {
+            get { return true; }
+        }
+
+        protected void button_OK_Click(object sender, EventArgs e)
         {
             if (!printerLink.CheckInput())
                 return;
-            string message = printerLink.Run(GetDownloadCommands(), true, Global.language_data["Download to Printer"].ToString());
+            string message = printerLink.Run(GetDownloadCommands(), QueryStatus, Title);
             MessageBoxEx.Show(this, message);
             if (message.Equals(Global.language_data["Success"].ToString()))
             {
@@ -56,7 +68,7 @@ namespace Customized_Panel
         /// the named BAS files, the variable and counter initialisation, and each label that has
         /// objects (its dynamic images, size settings and commands). Empty blocks are left out.
         /// </summary>
-        private static List<byte[]> GetDownloadCommands()
+        protected virtual List<byte[]> GetDownloadCommands()
         {
             Global_Data.State state = UndoRedo.GetCurrentState();
             List<byte[]> commands = new List<byte[]>();
