@@ -1,8 +1,9 @@
 // Stand-in for System.Management (WMI), whose queries throw NotImplementedException under Mono.
 // It answers the two queries the program makes:
 // - "SELECT * FROM Win32_printer [WHERE name LIKE '...']" with the stand-in printers named in the
-//   environment variable STANDIN_PRINTERS ("TSC TE210=127.0.0.1:9100;TSC Other=127.0.0.1:9101",
-//   the same setting the spooler stand-in stubs/native/winspool.c sends to), property "Name";
+//   environment variable STANDIN_PRINTERS ("TSC Example=127.0.0.1:9100;TSC Other=127.0.0.1:9101",
+//   the same setting the spooler stand-in stubs/native/winspool.c sends to; the names start with
+//   "TSC" only because PrintLabel.cs filters on that prefix), property "Name";
 // - "select * from Win32_ComputerSystemProduct" with this machine's id (/etc/machine-id) as "UUID".
 using System.Collections;
 using System.Collections.Generic;

@@ -3,8 +3,9 @@
  * Build: gcc -shared -fPIC -o winspool.Drv winspool.c   (the file sits next to the executable)
  *
  * The printers it knows come from the environment variable STANDIN_PRINTERS, read at each
- * OpenPrinterA, e.g. STANDIN_PRINTERS="TSC TE210=127.0.0.1:9100;TSC Other=127.0.0.1:9101"
- * (the same setting lists them through the WMI stand-in, stubs/Management.cs). Each document
+ * OpenPrinterA, e.g. STANDIN_PRINTERS="TSC Example=127.0.0.1:9100;TSC Other=127.0.0.1:9101"
+ * (the names start with "TSC" only because PrintLabel.cs filters on that prefix; the same setting
+ * lists them through the WMI stand-in, stubs/Management.cs). Each document
  * (StartDocPrinterA .. EndDocPrinter) is one TCP connection to the printer's loopback address,
  * carrying the bytes of WritePrinter unchanged, as the spooler sends RAW data to a printer port.
  */

@@ -1,4 +1,4 @@
-// Stand-in for a TSC label printer (replaces the printer itself: its Ethernet raw port, and the
+// Stand-in for a label printer (replaces the printer itself: its Ethernet raw port, and the
 // printer behind the spooler stand-in stubs/native/winspool.c).
 //
 //   mono Printer.exe <port> <folder>
