@@ -19,15 +19,7 @@ namespace Tests
     {
         static LabelBarcodeObjectStructure NewBarcode()
         {
-            if (Global.language_data.Count == 0)
-            {
-                MainForm.load_language();
-                MainForm.process_language();
-            }
-            Program.MainForm = new MainForm();
-            Global.CurrentShow = 1;
-            Global.CurrentLabelIndex = 0;
-            UndoRedo.Init();
+            UiHelpers.NewForm(1);
             var barcode = new LabelBarcodeObjectStructure(true)
             {
                 ObjectType = (int)ViewObject.PaintToolType.LabelBarcode,

@@ -26,20 +26,9 @@ namespace Tests
 
         public CanvasTests()
         {
-            if (Global.language_data.Count == 0)
-            {
-                MainForm.load_language();
-                MainForm.process_language();
-            }
-            form = new MainForm();
-            Program.MainForm = form;
+            form = UiHelpers.NewForm();
             MainForm.PaintToolDoubleClick = false;
             DoubleBufferedPanel.currentType = Tool.Select;
-            Global.PanelRatio = 1;
-            Global.LabellRatio = 1;
-            Global.CurrentPanelIndex = 0;
-            Global.CurrentLabelIndex = 0;
-            UndoRedo.Init();
         }
 
         public void Dispose()

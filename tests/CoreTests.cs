@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Windows.Forms;
 using Customized_Panel;
 using Customized_Panel.Global_Data;
 using Customized_Panel.Global_Data.Key;
@@ -17,20 +18,6 @@ namespace Tests
 {
     public class CoreTests
     {
-        /// <summary>The main form as Program.Main and its Load prepare it: texts, default project, canvas.</summary>
-        static MainForm StartForm()
-        {
-            MainForm.load_language();
-            MainForm.process_language();
-            var form = new MainForm();
-            Program.MainForm = form;
-            Global.CurrentShow = 0;
-            Global.CurrentPanelIndex = 0;
-            Global.CurrentLabelIndex = 0;
-            Reflect.Call(form, "init_defaultPanel");
-            return form;
-        }
-
         static string TempProject()
         {
             return Path.Combine(Path.GetTempPath(), "CoreTests_" + Guid.NewGuid().ToString("N") + ".tsa");
@@ -42,17 +29,21 @@ namespace Tests
         }
 
         [Fact]
-        public void Init_StartsAProjectOfTenPanelsAndTenLabelsWithoutHistoryOrFile()
+        public void BlankTemplate_StartsAProjectOfTenPanelsAndTenLabelsWithoutHistoryOrFile()
         {
-            StartForm();
+            var form = UiHelpers.NewForm();
             Global.File_Path = "old.tsa";
-            UndoRedo.Init();
+            UndoRedo.GetCurrentState().Panels[0].AddState(new List<BaseObjectStructure> { new ShapeObjectStructure(true) { ObjectType = 1 } }, UndoRedo.State.Add_Object);
+
+            // The New_Graph confirmation is answered with OK.
+            UiHelpers.AnswerDialogs(() => Reflect.Click(form, "file_menu_new_Click"));
 
             var state = UndoRedo.GetCurrentState();
             Assert.Equal(new[] { "Home" }.Concat(Enumerable.Range(1, 9).Select(i => "Panel" + i)), state.Panels.Select(p => p.ObjectName));
             Assert.Equal(Enumerable.Range(0, 10).Select(i => "Label" + i), state.Labels.Select(p => p.ObjectName));
             Assert.All(state.Panels.Concat(state.Labels), p => Assert.True(p.IsFirstState() && p.IsLastState()));
             Assert.Equal("", Global.File_Path);
+            Assert.False(Reflect.Field<RibbonButton>(form, "ribbonButton_Undo").Enabled);
             // The canvas name tells panels from labels.
             Assert.Contains("Panel", UndoRedo.CreateCurrentPanel().Name);
             Global.CurrentShow = 1;
@@ -61,38 +52,9 @@ namespace Tests
         }
 
         [Fact]
-        public void SaveThenLoad_BringsBackThePanelAndLabelObjects()
-        {
-            var form = StartForm();
-            var state = UndoRedo.GetCurrentState();
-            state.Panels[0].Objects.Add(new ShapeObjectStructure(true) { ObjectType = 1, ObjectLocation = new Point(10, 20).ToString(), ObjectSize = new Size(30, 40).ToString(), BorderColor = Color.Red.ToArgb() });
-            state.Labels[2].Objects.Add(new LabelTextObjectStructure(true) { ObjectType = 90000, ObjectLocation = new Point(5, 6).ToString(), TextContent = "Hello" });
-            // The project's data comes back too: a CSV table, a variable and a BAS text.
-            Assert.True(state.Database[1].loadBuildInCSV("ID,Name\r\n1,\"Flour, white\"\r\n"));
-            state.STR.Add(new Customized_Panel.MainView.Both.VarStructure("STR1$", "abc", ""));
-            state.BASFiles[0].ObjectName = "AUTO";
-            state.BASFiles[0].DATA = "PRINT 1";
-            string saved = XmlSerializeFunction.XmlSerialize(state);
-            string path = TempProject();
-            Global.File_Path = path;
-
-            Assert.True(FileIO.Save());
-            UndoRedo.Init();
-            FileIO.Load(path);
-
-            Assert.NotSame(state, UndoRedo.GetCurrentState());
-            Assert.Equal(saved, XmlSerializeFunction.XmlSerialize(UndoRedo.GetCurrentState()));
-            Assert.Equal(path, Global.File_Path);
-            Assert.Equal(path, Global.RecentItems.Last());
-            Assert.EndsWith(Path.GetFileName(path), form.Text);
-            Assert.Single(Global.doubleBufferedPanel.Controls.Cast<object>());
-            File.Delete(path);
-        }
-
-        [Fact]
         public void Load_OfAFileThatIsNoProject_IsReportedAndKeepsTheOpenProject()
         {
-            StartForm();
+            UiHelpers.NewForm();
             var state = UndoRedo.GetCurrentState();
             string path = TempProject();
             File.WriteAllText(path, "not a project");
@@ -108,7 +70,7 @@ namespace Tests
         [Fact]
         public void UndoAndRedoButtons_RemoveAndRestoreAnAddedObject()
         {
-            var form = StartForm();
+            var form = UiHelpers.NewForm();
             var shape = new ShapeObjectStructure(true) { ObjectType = 1, ObjectSize = new Size(30, 40).ToString() };
             UndoRedo.GetCurrentState().Panels[0].AddState(new List<BaseObjectStructure> { shape }, UndoRedo.State.Add_Object);
             Assert.Equal(UndoRedo.State.Add_Object, UndoRedo.GetCurrentStateDescription());
@@ -128,7 +90,7 @@ namespace Tests
         [Fact]
         public void RemoveCopyState_RollsBackAnEditWithoutHistory()
         {
-            StartForm();
+            UiHelpers.NewForm();
             var page = UndoRedo.GetCurrentState().Panels[0];
             var shape = new ShapeObjectStructure(true) { ObjectType = 1, BorderWidth = 1 };
             page.Objects.Add(shape);

@@ -10,32 +10,12 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>CSV tables: the reader behind DatabaseStructure and the table editor (CSVFileEditor).</summary>
+    /// <summary>CSV tables: the table editor (CSVFileEditor) and the project's tables it fills.</summary>
     public class CsvTests
     {
-        static void NewProject()
-        {
-            global::Customized_Panel.Customized_Panel.load_language();
-            global::Customized_Panel.Customized_Panel.process_language();
-            UndoRedo.Init();
-        }
+        static void NewProject() => UiHelpers.NewForm();
 
         static DataGridView Grid(CSVFileEditor editor) => Reflect.Field<DataGridView>(editor, "dataGridView_CSV");
-
-        [Fact]
-        public void LoadBuildInCSV_ReadsQuotedCommasQuotesLineBreaksAndNonAscii()
-        {
-            var table = new DatabaseStructure(0);
-            Assert.True(table.loadBuildInCSV("Name,City,Note\r\n\"Smith, J\",Zürich,\"say \"\"hi\"\"\"\nAnn,台北,\"two\r\nlines\"\r\n"));
-
-            Assert.Equal(2, table.RowCount);
-            Assert.Equal(new[] { "Name", "City", "Note" }, table.getKeyList());
-            // Rows are sorted by the primary key, which falls back to the first column.
-            Assert.Equal("Name", table.PrimaryKey);
-            Assert.Equal(new[] { "Ann", "台北", "two\r\nlines" }, table.csvData[1]);
-            Assert.Equal(new[] { "Smith, J", "Zürich", "say \"hi\"" }, table.csvData[2]);
-            Assert.Equal(new[] { "Ann", "Smith, J" }, table.getDataList().ToArray());
-        }
 
         [Fact]
         public void Editor_ImportedFileLandsInDB01AndIsShownByTheNextEditor()

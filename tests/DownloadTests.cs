@@ -115,8 +115,7 @@ namespace Tests
         {
             using (PrinterStandIn printer = new PrinterStandIn())
             {
-                global::Customized_Panel.Customized_Panel.load_language();
-                global::Customized_Panel.Customized_Panel.process_language();
+                UiHelpers.NewForm();
                 List<string> seen = RunDialog(new RestartPrinterOmitBAS(), "127.0.0.1", printer.Port.ToString());
 
                 Assert.Contains(seen, s => s.Contains("Success"));
@@ -128,8 +127,7 @@ namespace Tests
         [Fact]
         public void Reboot_WithNoPrinterListening_ShowsConnectionFailed()
         {
-            global::Customized_Panel.Customized_Panel.load_language();
-            global::Customized_Panel.Customized_Panel.process_language();
+            UiHelpers.NewForm();
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             int port = ((IPEndPoint)free.LocalEndpoint).Port;

@@ -11,19 +11,8 @@ namespace Tests
     /// <summary>The variable initialization dialog (InitializeVar) and the BAS file dialog (Form_BASFile).</summary>
     public class InitializeVarTests
     {
-        /// <summary>
-        /// A new project and a main window prepared as its Load handler prepares the canvas, since
-        /// the dialogs' OK redraws the current panel through Program.MainForm.
-        /// </summary>
-        static void NewProject()
-        {
-            global::Customized_Panel.Customized_Panel.load_language();
-            global::Customized_Panel.Customized_Panel.process_language();
-            FieldInfo mainForm = typeof(UndoRedo).Assembly.GetType("Customized_Panel.Global_Data.Key.Program").GetField("MainForm");
-            if (mainForm.GetValue(null) == null)
-                mainForm.SetValue(null, new global::Customized_Panel.Customized_Panel());
-            Reflect.Call(mainForm.GetValue(null), "init_defaultPanel");
-        }
+        /// <summary>A new project in a main window, since the dialogs' OK redraws the current panel through Program.MainForm.</summary>
+        static void NewProject() => UiHelpers.NewForm();
 
 
         [Fact]

@@ -17,22 +17,7 @@ namespace Tests
     /// <summary>The main form started as Program.Main starts it, driven through its own handlers.</summary>
     public class MainFormTests
     {
-        static MainForm Start()
-        {
-            // Canvases that forms of earlier tests still build land first, so they can't replace this one's.
-            for (int i = 0; i < 20; i++)
-            {
-                System.Threading.Thread.Sleep(50);
-                Application.DoEvents();
-            }
-            MainForm.load_language();
-            MainForm.process_language();
-            var form = new MainForm();
-            Program.MainForm = form;
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
+        static MainForm Start() => UiHelpers.StartForm();
 
         static void Click(MainForm form, string handler) =>
             Reflect.Click(form, handler, new MouseEventArgs(MouseButtons.Left, 1, 10, 60, 0));
@@ -69,8 +54,15 @@ namespace Tests
         {
             var form = Start();
             string path = Path.Combine(Path.GetTempPath(), "MainFormTests_" + Guid.NewGuid().ToString("N") + ".tsa");
-            UndoRedo.GetCurrentState().Panels[0].Objects.Add(new ShapeObjectStructure(true) { ObjectType = 1, ObjectLocation = new Point(10, 20).ToString(), ObjectSize = new Size(30, 40).ToString() });
-            string saved = XmlSerializeFunction.XmlSerialize(UndoRedo.GetCurrentState());
+            var state = UndoRedo.GetCurrentState();
+            state.Panels[0].Objects.Add(new ShapeObjectStructure(true) { ObjectType = 1, ObjectLocation = new Point(10, 20).ToString(), ObjectSize = new Size(30, 40).ToString(), BorderColor = Color.Red.ToArgb() });
+            state.Labels[2].Objects.Add(new LabelTextObjectStructure(true) { ObjectType = 90000, ObjectLocation = new Point(5, 6).ToString(), TextContent = "Hello" });
+            // The project's data comes back too: a CSV table, a variable and a BAS text.
+            Assert.True(state.Database[1].loadBuildInCSV("ID,Name\r\n1,\"Flour, white\"\r\n"));
+            state.STR.Add(new Customized_Panel.MainView.Both.VarStructure("STR1$", "abc", ""));
+            state.BASFiles[0].ObjectName = "AUTO";
+            state.BASFiles[0].DATA = "PRINT 1";
+            string saved = XmlSerializeFunction.XmlSerialize(state);
 
             // Save of a project without a file asks for a name, then reports success.
             var shown = UiHelpers.AnswerDialogs(() => Click(form, "ribbonButton_Save_Click"), DialogResult.OK, path);
@@ -79,8 +71,12 @@ namespace Tests
 
             UndoRedo.Init();
             UiHelpers.AnswerDialogs(() => Click(form, "ribbonButton_Load_Click"), DialogResult.OK, path);
+            Assert.NotSame(state, UndoRedo.GetCurrentState());
             Assert.Equal(saved, XmlSerializeFunction.XmlSerialize(UndoRedo.GetCurrentState()));
             Assert.EndsWith(Path.GetFileName(path), form.Text);
+            Assert.Equal(path, Global.File_Path);
+            Assert.Equal(path, Global.RecentItems.Last());
+            Assert.Single(Global.doubleBufferedPanel.Controls.Cast<object>());
             UiHelpers.AnswerDialogs(() => form.Close(), DialogResult.Yes);
             File.Delete(path);
         }

@@ -90,11 +90,7 @@ namespace Tests
         /// <summary>A new project whose first label holds a text, a QR code and a box.</summary>
         internal static PanelLabelStructure DesignLabel()
         {
-            global::Customized_Panel.Customized_Panel.load_language();
-            global::Customized_Panel.Customized_Panel.process_language();
-            UndoRedo.Init();
-            Global.CurrentShow = 1;
-            Global.CurrentLabelIndex = 0;
+            UiHelpers.NewForm(1);
             PanelLabelStructure label = UndoRedo.GetCurrentState().Labels[0];
             label.LabelSensor = 1;
             label.LabelGap = 24;

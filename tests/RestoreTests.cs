@@ -15,16 +15,7 @@ namespace Tests
     {
         static PanelLabelStructure Restore(string script)
         {
-            if (Global.language_data.Count == 0)
-            {
-                MainForm.load_language();
-                MainForm.process_language();
-            }
-            var form = new MainForm();
-            Program.MainForm = form;
-            Global.CurrentShow = 1;
-            Global.CurrentLabelIndex = 0;
-            UndoRedo.Init();
+            var form = UiHelpers.NewForm(1);
             UiHelpers.AnswerDialogs(() => Reflect.Call(form, "RestoreFromFile", Encoding.UTF8.GetBytes(script)));
             return UndoRedo.GetCurrentState().Labels[0];
         }

@@ -13,14 +13,8 @@ namespace Tests
         [Fact]
         public void LabelTabAndGridButton_RunTheFormsHandlers()
         {
-            MainForm.load_language();
-            MainForm.process_language();
-            using (var form = new MainForm())
+            using (var form = UiHelpers.NewForm())
             {
-                Global.CurrentShow = 0;
-                Global.CurrentPanelIndex = 0;
-                Global.CurrentLabelIndex = 0;
-                Reflect.Call(form, "init_defaultPanel");
                 var ribbon = Reflect.Field<Ribbon>(form, "ribbon1");
 
                 // Choosing the label tab (what its tab button does) runs ribbon1_ActiveTabChanged:

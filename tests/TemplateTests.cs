@@ -39,12 +39,7 @@ namespace Tests
         [Fact]
         public void Template1Button_CancelledOrWithoutTheFile_KeepsTheOpenProject()
         {
-            MainForm.load_language();
-            MainForm.process_language();
-            var form = new MainForm();
-            Program.MainForm = form;
-            Global.CurrentShow = 0;
-            Reflect.Call(form, "init_defaultPanel");
+            var form = UiHelpers.NewForm();
             var state = UndoRedo.GetCurrentState();
             var click = typeof(MainForm).GetMethod("ribbonButton_Template1_Click", BindingFlags.NonPublic | BindingFlags.Instance);
             object[] args = { null, new MouseEventArgs(MouseButtons.Left, 1, 10, 40, 0) };
@@ -56,7 +51,9 @@ namespace Tests
             // The handler reads template\Template1.tsa next to the executable, here the test runner,
             // which has none: after OK the "File not exist!" message follows.
             Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "template", "Template1.tsa")));
-            Assert.Equal(2, UiHelpers.AnswerDialogs(() => click.Invoke(form, args), DialogResult.OK).Count);
+            var shown = UiHelpers.AnswerDialogs(() => click.Invoke(form, args), DialogResult.OK);
+            Assert.Equal(2, shown.Count);
+            Assert.Contains(Global.language_data["File not exist!"].ToString(), shown[1]);
             Assert.Same(state, UndoRedo.GetCurrentState());
         }
     }

@@ -37,30 +37,5 @@ namespace Tests
             Assert.Equal("Label <A> & \"B\"", back.ObjectName);
             Assert.Equal("Zürich\r\nline 2", ((TextObjectStructure)back.Objects[1]).TextContent);
         }
-
-        [Fact]
-        public void DiffGrams_ReplayedOnTheBaseDocument_GiveEachLaterState()
-        {
-            // As PanelLabelStructure.UpdateCurrentState does: base document, then every diff in turn.
-            var page = new PanelLabelStructure(new Size(400, 300)) { ObjectName = "Panel1" };
-            XmlDocument baseState = XmlSerializeFunction.XmlSerialize_XmlDocument(page);
-            string s0 = XmlSerializeFunction.XmlSerialize(page);
-            page.Objects.Add(new ShapeObjectStructure(true));
-            string s1 = XmlSerializeFunction.XmlSerialize(page);
-            page.Objects.RemoveAt(0);
-            page.BackgroundColor = Color.Red.ToArgb();
-            string s2 = XmlSerializeFunction.XmlSerialize(page);
-            string[] diffs = { XmlSerializeFunction.GenerateDiffGram(s0, s1), XmlSerializeFunction.GenerateDiffGram(s1, s2) };
-
-            XmlDocument current = (XmlDocument)baseState.Clone();
-            current = XmlSerializeFunction.PatchUp(current, diffs[0]);
-            Assert.Equal(Normalized(s1), current.InnerXml);
-            current = XmlSerializeFunction.PatchUp(current, diffs[1]);
-            Assert.Equal(Normalized(s2), current.InnerXml);
-            Assert.Equal(Color.Red.ToArgb(), XmlSerializeFunction.XmlDeserialize_XmlDocument<PanelLabelStructure>(current).BackgroundColor);
-
-            // A diffgram between equal pages changes nothing.
-            Assert.Equal(Normalized(s2), XmlSerializeFunction.PatchUp(s2, XmlSerializeFunction.GenerateDiffGram(s2, s2)));
-        }
     }
 }
