@@ -128,14 +128,22 @@ namespace Tests
     /// <summary>The forms' private controls and handlers, reached as the Designer wires them.</summary>
     static class Reflect
     {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
         public static T Field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+            Type t = o.GetType();
+            while (t.GetField(name, Private) == null)
+                t = t.BaseType;
+            return (T)t.GetField(name, Private).GetValue(o);
         }
 
         public static object Call(object o, string method, params object[] args)
         {
-            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+            Type t = o.GetType();
+            while (t.GetMethod(method, Private) == null)
+                t = t.BaseType;
+            return t.GetMethod(method, Private).Invoke(o, args);
         }
 
         /// <summary>Runs an event handler as a click on o raises it (e: EventArgs.Empty unless given).</summary>

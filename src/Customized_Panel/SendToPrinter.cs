@@ -19,7 +19,7 @@ namespace Customized_Panel
     public class SendToPrinter : Form
     {
         private IContainer components;
-        protected PrinterLinkControl printerLink;
+        private PrinterLinkControl printerLink;
         private Button button_OK;
         private Button button_Cancel;
 
@@ -43,7 +43,7 @@ namespace Customized_Panel
             get { return true; }
         }
 
-        protected void button_OK_Click(object sender, EventArgs e)
+        private void button_OK_Click(object sender, EventArgs e)
         {
             if (!printerLink.CheckInput())
                 return;
