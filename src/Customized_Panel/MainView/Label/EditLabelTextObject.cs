@@ -605,7 +605,9 @@ namespace Customized_Panel.MainView.Label
                 // whatever the label DPI. For example, Y_Mul 12 gives 12 / 72 * 203 ≈ 33.83 px.
                 // X_Mul has no effect on the TTF preview.
                 var fontSize = Convert.ToSingle(Y_Mul) / 72 * 203;
-                var f = new Font(pfc.Families[0], fontSize, GraphicsUnit.Pixel);
+                // The font is made by the family's name: the listed fonts are installed, and under
+                // Mono a font made from a private collection's family is measured and drawn wrongly.
+                var f = new Font(pfc.Families[0].Name, fontSize, GraphicsUnit.Pixel);
 
                 var previewRectSize = CaculateTTFTextSize(content, f);
                 // Dimensions are rounded up so that fractional glyph extents still fit. For
