@@ -104,11 +104,12 @@ static void grid(canvas *c, long x, long y, long mw, long mh, long cols, long ro
 /* ---------------------------------------------------------------- text */
 
 /* Character cell of a font: built-in fonts 1-8 in dots at 203 dpi times the multipliers; "0" and
-   ROMAN.TTF take the multipliers as point sizes; other names get the size of font 2. */
+   the .TTF fonts (ROMAN.TTF and the TrueType fonts) take the multipliers as point sizes; other names
+   get the size of font 2. */
 static void font_cell(const unsigned char *font, size_t n, double xm, double ym, long *cw, long *ch)
 {
     static const int fw[] = {12, 8, 12, 16, 24, 32, 14, 21, 14}, fh[] = {20, 12, 20, 24, 32, 48, 19, 27, 25};
-    if ((n == 1 && font[0] == '0') || (n == 9 && memcmp(font, "ROMAN.TTF", 9) == 0)) {
+    if ((n == 1 && font[0] == '0') || (n > 4 && memcmp(font + n - 4, ".TTF", 4) == 0)) {
         *cw = (long)(xm * dpi / 72 * 0.6 + 0.5);
         *ch = (long)(ym * dpi / 72 + 0.5);
     } else {
@@ -427,22 +428,25 @@ int TSPL_MPDF417(unsigned char *result_image, int64_t *result_width, int64_t *re
     return 0;
 }
 
-/* width: module width, height: row height (3 modules when 0), rows and columns automatic when 0,
-   ecc level 0-8 adds 2^(ecc+1) codewords, truncation leaves out the stop pattern. */
+/* width: module width (else expect_width / the modules of a row), height: row height (3 modules
+   when 0), rows and columns automatic when 0, ecc level 0-8 adds 2^(ecc+1) codewords, truncation
+   leaves out the stop pattern. */
 int TSPL_PDF417(unsigned char *result_image, int64_t *result_width, int64_t *result_height,
                 int expect_width, int expect_height, int ecc, int width, int height, int rows,
                 int columns, int truncation, const unsigned char *content)
 {
     size_t n = text_len(content);
     canvas c;
-    if (n == 0 || width <= 0)
+    if (n == 0)
         return 1;
-    long rh = height > 0 ? height : 3 * width, words = (long)n + 2 + (2L << (ecc >= 0 && ecc <= 8 ? ecc : 2));
+    long words = (long)n + 2 + (2L << (ecc >= 0 && ecc <= 8 ? ecc : 2));
     long cols = columns > 0 && columns <= 30 ? columns : isqrt(words / 3) + 1;
     long r = rows > 0 && rows <= 90 ? rows : (words + cols - 1) / cols < 3 ? 3 : (words + cols - 1) / cols;
-    if (begin(&c, result_image, stacked(NULL, width, rh, cols, r, 1, !truncation, content, n), r * rh))
+    long mw = width > 0 ? width : expect_width / stacked(NULL, 1, 0, cols, r, 1, !truncation, content, n);
+    long rh = height > 0 ? height : 3 * mw;
+    if (mw <= 0 || begin(&c, result_image, stacked(NULL, mw, rh, cols, r, 1, !truncation, content, n), r * rh))
         return 1;
-    stacked(&c, width, rh, cols, r, 1, !truncation, content, n);
+    stacked(&c, mw, rh, cols, r, 1, !truncation, content, n);
     *result_width = c.w;
     *result_height = c.h;
     return 0;
