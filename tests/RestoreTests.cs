@@ -62,5 +62,21 @@ namespace Tests
             Assert.Equal(new[] { "3", "ABC" }, label.Objects.Cast<LabelTextObjectStructure>().Select(t => t.TextContent));
             Assert.Equal("{X=10,Y=34}", label.Objects[1].ObjectLocation);
         }
+
+        [Fact]
+        public void Ellipse_AsTheProgramWritesIt_IsRestoredAtItsXAndY()
+        {
+            var ellipse = new ShapeObjectStructure(true)
+            {
+                ObjectType = (int)ViewObject.PaintToolType.Ellipse, ObjectLocation = "{X=120,Y=200}", ObjectSize = "{Width=100, Height=60}", BorderWidth = 2
+            };
+            string line = Encoding.UTF8.GetString(ellipse.ToTSPLCommand());
+            var label = Restore("CLS\r\n" + line);
+
+            var restored = Assert.IsType<ShapeObjectStructure>(label.Objects.Single());
+            Assert.Equal((int)ViewObject.PaintToolType.Ellipse, restored.ObjectType);
+            Assert.Equal("{X=120,Y=200}", restored.ObjectLocation);
+            Assert.Equal(line, Encoding.UTF8.GetString(restored.ToTSPLCommand()));
+        }
     }
 }

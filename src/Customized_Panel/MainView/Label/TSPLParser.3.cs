@@ -1221,8 +1221,8 @@ namespace Customized_Panel.MainView.Label
                         return sl;
                     }
 
-                    int x = Convert.ToInt32(tmp_arr[1], CultureInfo.InvariantCulture) < Convert.ToInt32(tmp_arr[3], CultureInfo.InvariantCulture) ? Convert.ToInt32(tmp_arr[1], CultureInfo.InvariantCulture) : Convert.ToInt32(tmp_arr[3], CultureInfo.InvariantCulture);
-                    int y = Convert.ToInt32(tmp_arr[2], CultureInfo.InvariantCulture) < Convert.ToInt32(tmp_arr[4], CultureInfo.InvariantCulture) ? Convert.ToInt32(tmp_arr[2], CultureInfo.InvariantCulture) : Convert.ToInt32(tmp_arr[4], CultureInfo.InvariantCulture);
+                    int x = Convert.ToInt32(tmp_arr[1], CultureInfo.InvariantCulture);
+                    int y = Convert.ToInt32(tmp_arr[2], CultureInfo.InvariantCulture);
                     int width = Convert.ToInt32(tmp_arr[3], CultureInfo.InvariantCulture);
                     int height = Convert.ToInt32(tmp_arr[4], CultureInfo.InvariantCulture);
                     sl.Add("circle", new Rectangle(x, y, width, height));
