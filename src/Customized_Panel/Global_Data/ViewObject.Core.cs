@@ -80,6 +80,17 @@ namespace Customized_Panel.Global_Data
             MouseDoubleClick += new MouseEventHandler(MouseDoubleClickEvent);
         }
 
+        /// <summary>
+        /// Keeps the size set before the handle exists: Mono takes a new window's size, at least
+        /// 1 x 1, as the bounds, which would give a simple click's preview an area.
+        /// </summary>
+        protected override void CreateHandle()
+        {
+            Size size = Size;
+            base.CreateHandle();
+            Size = size;
+        }
+
         public bool IsSelected()
         {
             return Selected;
