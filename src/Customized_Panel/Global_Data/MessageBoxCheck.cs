@@ -28,10 +28,9 @@ namespace Customized_Panel.Global_Data
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             label_Message.AutoSize = true;
-            label_Message.MaximumSize = new Size(420, 0);
             label_Message.Location = new Point(12, 12);
             checkBox_DoNotShow.AutoSize = true;
-            button_OK.Text = "OK";
+            button_OK.Text = Global.language_data["OK"].ToString();
             Controls.Add(label_Message);
             Controls.Add(checkBox_DoNotShow);
             Controls.Add(button_OK);
