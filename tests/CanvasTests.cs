@@ -2,14 +2,12 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Customized_Panel;
 using Customized_Panel.Global_Data;
 using Customized_Panel.Global_Data.Key;
 using Customized_Panel.Global_Data.ObjectStructure;
-using Customized_Panel.MainView.Label;
 using Xunit;
 using MainForm = Customized_Panel.Customized_Panel;
 using Tool = Customized_Panel.Global_Data.ViewObject.PaintToolType;
@@ -347,32 +345,6 @@ namespace Tests
                 Assert.Equal(top, picture.GetPixel(50, 40).ToArgb());
                 Assert.Equal(Color.White.ToArgb(), picture.GetPixel(150, 150).ToArgb());
             }
-        }
-
-        [Fact]
-        public void LabelText_InATrueTypeFont_IsPreviewedAndSentWithIt()
-        {
-            var text = new LabelTextObjectStructure(true)
-            {
-                ObjectType = (int)Tool.LabelText, ObjectLocation = new Point(10, 10).ToString(), ObjectSize = new Size(1, 1).ToString(), IsVisible = true
-            };
-            Open(1, text);
-            string font;
-            using (var editor = new EditLabelTextObject(text.ObjectID))
-            {
-                // Switching to TTF previews the default ARIAL.TTF (after the notice); then another listed font is chosen.
-                var fonts = Reflect.Field<ComboBox>(editor, "comboBox_TTF");
-                UiHelpers.AnswerDialogs(() => Reflect.Field<RadioButton>(editor, "radioButton_TTF").Checked = true);
-                Assert.Equal("ARIAL.TTF", fonts.Text);
-                font = fonts.Items.Cast<string>().First(f => f != "ARIAL.TTF");
-                fonts.SelectedItem = font;
-                Reflect.Click(editor, "button_OK_Click");
-                Assert.Equal(DialogResult.OK, editor.DialogResult);
-            }
-            var stored = (LabelTextObjectStructure)Page.Objects.Single();
-            Assert.Equal(font, stored.DownloadFont);
-            Assert.True(Parser.string2size(stored.ObjectSize).Width > 1);
-            Assert.Contains("\"" + font + "\"", Encoding.UTF8.GetString(stored.ToTSPLCommand()));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Customized_Panel;
@@ -44,6 +45,29 @@ namespace Tests
 
             Assert.Equal("Price 2", Stored(text).PreviewText);
             Assert.Equal("TEXT 10, 20, \"3\", 0, 2, 1, 0, \"Price 2\"\r\n", Encoding.UTF8.GetString(Stored(text).ToTSPLCommand()));
+        }
+
+        [Fact]
+        public void LabelText_InATrueTypeFont_IsPreviewedAndSentWithIt()
+        {
+            var text = Place(1, new LabelTextObjectStructure(true) { ObjectType = (int)Tool.LabelText, ObjectLocation = new Point(10, 10).ToString(), ObjectSize = new Size(1, 1).ToString(), IsVisible = true });
+            string font = null;
+
+            // Switching to TTF previews the default ARIAL.TTF (after the notice); then another listed font is chosen.
+            UiHelpers.EditOnCanvas(text, f =>
+            {
+                var fonts = Reflect.Field<ComboBox>(f, "comboBox_TTF");
+                Reflect.Field<RadioButton>(f, "radioButton_TTF").Checked = true;
+                Assert.Equal("ARIAL.TTF", fonts.Text);
+                font = fonts.Items.Cast<string>().First(n => n != "ARIAL.TTF");
+                fonts.SelectedItem = font;
+                Reflect.Click(f, "button_OK_Click");
+            });
+
+            var stored = (LabelTextObjectStructure)Stored(text);
+            Assert.Equal(font, stored.DownloadFont);
+            Assert.True(Parser.string2size(stored.ObjectSize).Width > 1);
+            Assert.Contains("\"" + font + "\"", Encoding.UTF8.GetString(stored.ToTSPLCommand()));
         }
 
         [Fact]
