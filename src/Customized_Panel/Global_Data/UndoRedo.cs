@@ -322,11 +322,9 @@ namespace Customized_Panel.Global_Data
             double ratio = isPanel ? Global.PanelRatio : Global.LabellRatio;
 
             DoubleBufferedPanel canvas = new DoubleBufferedPanel(ratio, page.Objects, Global.CurrentShow, index, isPanel);
-            Size size = Parser.string2size(page.ObjectSize);
             // A label's size is kept in 203-dpi dots and its objects in printer dots, so the label
             // canvas is scaled to the printer's dots first.
-            double scale = isPanel ? ratio : ratio * state.DPI / 203;
-            canvas.Size = new Size(Convert.ToInt32(size.Width * scale, CultureInfo.InvariantCulture), Convert.ToInt32(size.Height * scale, CultureInfo.InvariantCulture));
+            canvas.Size = Scale(Parser.string2size(page.ObjectSize), isPanel ? ratio : ratio * state.DPI / 203);
             if (isPanel)
             {
                 canvas.Name = "Panel" + index;
@@ -370,8 +368,7 @@ namespace Customized_Panel.Global_Data
         public static Image GetCurrentPreviewImage()
         {
             PanelLabelStructure label = state.Labels[Global.CurrentLabelIndex];
-            Size size = Parser.string2size(label.ObjectSize);
-            size = new Size(Convert.ToInt32(size.Width * state.DPI / 203.0, CultureInfo.InvariantCulture), Convert.ToInt32(size.Height * state.DPI / 203.0, CultureInfo.InvariantCulture));
+            Size size = Scale(Parser.string2size(label.ObjectSize), state.DPI / 203.0);
             using (DoubleBufferedPanel canvas = new DoubleBufferedPanel(1.0, label.Objects, 1, Global.CurrentLabelIndex, false))
             {
                 canvas.Name = "Label" + Global.CurrentLabelIndex;
@@ -379,6 +376,12 @@ namespace Customized_Panel.Global_Data
                 canvas.BackColor = Color.White;
                 return canvas.GetPreviewImg();
             }
+        }
+
+        /// <summary>size times scale, each side rounded.</summary>
+        private static Size Scale(Size size, double scale)
+        {
+            return new Size(Convert.ToInt32(size.Width * scale, CultureInfo.InvariantCulture), Convert.ToInt32(size.Height * scale, CultureInfo.InvariantCulture));
         }
     }
 }
