@@ -67,6 +67,7 @@ namespace Customized_Panel
         {
             try
             {
+                this.Console_receiving = false;
                 this.My_SerialPort.Close();
             }
             catch (Exception ex)
@@ -95,7 +96,8 @@ namespace Customized_Panel
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message);
+                if (this.Console_receiving)
+                    MessageBox.Show(ex.Message);
             }
         }
         //用來傳送資料至RS232
