@@ -93,7 +93,9 @@ namespace Customized_Panel
                                 TimeWaitingDialog.ProgressFinished = true;
                                 return;
                             }
-                            int DataLength = Convert.ToInt32(Encoding.UTF8.GetString(MainView.Label.TSPLParser.SubByteArray(n, start + 1, end - 1)), CultureInfo.InvariantCulture);
+                            int DataLength;
+                            if (!int.TryParse(Encoding.UTF8.GetString(MainView.Label.TSPLParser.SubByteArray(n, start + 1, end - 1)), NumberStyles.Integer, CultureInfo.InvariantCulture, out DataLength))
+                                DataLength = -1;
                             if (DataLength < 0 || (long)end + DataLength > n.Length - 1)
                             {
                                 Global_Data.MessageBoxEx.Show(this, Global.language_data["Invalid Data!"].ToString());
@@ -119,7 +121,9 @@ namespace Customized_Panel
                                 TimeWaitingDialog.ProgressFinished = true;
                                 return;
                             }
-                            int DataLength = Convert.ToInt32(Encoding.UTF8.GetString(MainView.Label.TSPLParser.SubByteArray(n, start + 1, end - 1)), CultureInfo.InvariantCulture);
+                            int DataLength;
+                            if (!int.TryParse(Encoding.UTF8.GetString(MainView.Label.TSPLParser.SubByteArray(n, start + 1, end - 1)), NumberStyles.Integer, CultureInfo.InvariantCulture, out DataLength))
+                                DataLength = -1;
                             if (DataLength < 0 || (long)end + DataLength > n.Length - 1)
                             {
                                 Global_Data.MessageBoxEx.Show(this, Global.language_data["Invalid Data!"].ToString());
