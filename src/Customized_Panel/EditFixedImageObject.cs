@@ -113,9 +113,18 @@ namespace Customized_Panel
             {
                 // This marks the finished undo step. A fresh copy state is then started for
                 // whatever is edited next.
-                Global_Data.UndoRedo.GetCurrentState().Labels[Global.CurrentLabelIndex].SetStateDescription(4);
-                ((Customized_Panel)Global_Data.Key.Program.MainForm).UpdateCurrentPanel(false);
-                Global_Data.UndoRedo.GetCurrentState().Labels[Global.CurrentLabelIndex].AddCopyState();
+                if (Global.CurrentShow == 0)
+                {
+                    Global_Data.UndoRedo.GetCurrentState().Panels[Global.CurrentPanelIndex].SetStateDescription(4);
+                    ((Customized_Panel)Global_Data.Key.Program.MainForm).UpdateCurrentPanel(false);
+                    Global_Data.UndoRedo.GetCurrentState().Panels[Global.CurrentPanelIndex].AddCopyState();
+                }
+                else
+                {
+                    Global_Data.UndoRedo.GetCurrentState().Labels[Global.CurrentLabelIndex].SetStateDescription(4);
+                    ((Customized_Panel)Global_Data.Key.Program.MainForm).UpdateCurrentPanel(false);
+                    Global_Data.UndoRedo.GetCurrentState().Labels[Global.CurrentLabelIndex].AddCopyState();
+                }
                 base.DialogResult = DialogResult.OK;
                 base.Close();
             }
@@ -139,9 +148,9 @@ namespace Customized_Panel
         {
             if (this.IsInit)
             {
-                // Only the box that raised the event is checked. Text that fails the check is
-                // ignored, and the object keeps its last applied value.
-                if (!Global.IsNumeric_Int(((TextBox)sender).Text))
+                // All four boxes are checked, since each call reads them all. Text that fails the
+                // check is ignored, and the object keeps its last applied value.
+                if (!this.IsValidBox(this.textBox_X) || !this.IsValidBox(this.textBox_Y) || !this.IsValidBox(this.textBox_Width) || !this.IsValidBox(this.textBox_Height))
                 {
                     return;
                 }
@@ -156,21 +165,26 @@ namespace Customized_Panel
                 {
                     // mm to dots: 50.8 * 203 / 25.4 = 406. Convert.ToInt32 rounds to the nearest
                     // whole number, and a .5 goes to the even one.
-                    Point leftPoint = new Point(Convert.ToInt32(Convert.ToDouble(this.textBox_X.Text, System.Globalization.CultureInfo.InvariantCulture) * this._DPI / 25.4, System.Globalization.CultureInfo.InvariantCulture), Convert.ToInt32(Convert.ToDouble(this.textBox_Y.Text, System.Globalization.CultureInfo.InvariantCulture) * this._DPI / 25.4, System.Globalization.CultureInfo.InvariantCulture));
+                    Point leftPoint = new Point(Convert.ToInt32(Convert.ToDouble(this.textBox_X.Text, System.Globalization.CultureInfo.CurrentCulture) * this._DPI / 25.4, System.Globalization.CultureInfo.InvariantCulture), Convert.ToInt32(Convert.ToDouble(this.textBox_Y.Text, System.Globalization.CultureInfo.CurrentCulture) * this._DPI / 25.4, System.Globalization.CultureInfo.InvariantCulture));
                     ((Global_Data.ObjectStructure.ImageObjectStructure)Global_Data.UndoRedo.GetObjectByID(this.ObjectID)).ObjectLocation = leftPoint.ToString();
-                    Size leftSize = new Size(Convert.ToInt32(Convert.ToDouble(this.textBox_Width.Text, System.Globalization.CultureInfo.InvariantCulture) * this._DPI / 25.4, System.Globalization.CultureInfo.InvariantCulture), Convert.ToInt32(Convert.ToDouble(this.textBox_Height.Text, System.Globalization.CultureInfo.InvariantCulture) * this._DPI / 25.4, System.Globalization.CultureInfo.InvariantCulture));
+                    Size leftSize = new Size(Convert.ToInt32(Convert.ToDouble(this.textBox_Width.Text, System.Globalization.CultureInfo.CurrentCulture) * this._DPI / 25.4, System.Globalization.CultureInfo.InvariantCulture), Convert.ToInt32(Convert.ToDouble(this.textBox_Height.Text, System.Globalization.CultureInfo.CurrentCulture) * this._DPI / 25.4, System.Globalization.CultureInfo.InvariantCulture));
                     ((Global_Data.ObjectStructure.ImageObjectStructure)Global_Data.UndoRedo.GetObjectByID(this.ObjectID)).ObjectSize = leftSize.ToString();
                 }
                 else
                 {
                     // Inches to dots: 2 * 203 = 406.
-                    Point leftPoint = new Point((Convert.ToInt32(Convert.ToDouble(this.textBox_X.Text, System.Globalization.CultureInfo.InvariantCulture) * this._DPI, System.Globalization.CultureInfo.InvariantCulture)), (Convert.ToInt32(Convert.ToDouble(this.textBox_Y.Text, System.Globalization.CultureInfo.InvariantCulture) * this._DPI, System.Globalization.CultureInfo.InvariantCulture)));
+                    Point leftPoint = new Point((Convert.ToInt32(Convert.ToDouble(this.textBox_X.Text, System.Globalization.CultureInfo.CurrentCulture) * this._DPI, System.Globalization.CultureInfo.InvariantCulture)), (Convert.ToInt32(Convert.ToDouble(this.textBox_Y.Text, System.Globalization.CultureInfo.CurrentCulture) * this._DPI, System.Globalization.CultureInfo.InvariantCulture)));
                     ((Global_Data.ObjectStructure.ImageObjectStructure)Global_Data.UndoRedo.GetObjectByID(this.ObjectID)).ObjectLocation = leftPoint.ToString();
-                    Size leftSize = new Size(Convert.ToInt32(Convert.ToDouble(this.textBox_Width.Text, System.Globalization.CultureInfo.InvariantCulture) * this._DPI, System.Globalization.CultureInfo.InvariantCulture), Convert.ToInt32(Convert.ToDouble(this.textBox_Height.Text, System.Globalization.CultureInfo.InvariantCulture) * this._DPI, System.Globalization.CultureInfo.InvariantCulture));
+                    Size leftSize = new Size(Convert.ToInt32(Convert.ToDouble(this.textBox_Width.Text, System.Globalization.CultureInfo.CurrentCulture) * this._DPI, System.Globalization.CultureInfo.InvariantCulture), Convert.ToInt32(Convert.ToDouble(this.textBox_Height.Text, System.Globalization.CultureInfo.CurrentCulture) * this._DPI, System.Globalization.CultureInfo.InvariantCulture));
                     ((Global_Data.ObjectStructure.ImageObjectStructure)Global_Data.UndoRedo.GetObjectByID(this.ObjectID)).ObjectSize = leftSize.ToString();
                 }
                 ((Customized_Panel)Global_Data.Key.Program.MainForm).UpdateCurrentPanel(false);
             }
+        }
+
+        private bool IsValidBox(TextBox box)
+        {
+            return Global.CurrentShow == 0 ? Global.IsNumeric_Int(box.Text) : Global.IsNumeric(box.Text);
         }
 
         protected override void Dispose(bool disposing)
