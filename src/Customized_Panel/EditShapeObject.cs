@@ -122,6 +122,16 @@ namespace Customized_Panel
                     // example, location (10,20) and size (30,0) give (40,20).
                     this.textBox_P2XOrWidth.Text = (P1.X + S.Width).ToString();
                     this.textBox_P2YOrHeight.Text = (P1.Y + S.Height).ToString();
+                    if (((ObjectStructure.ShapeObjectStructure)Global_Data.UndoRedo.GetObjectByID(ObjectID)).MouseVector == 2)
+                    {
+                        this.textBox_Y.Text = (P1.Y + S.Height).ToString();
+                        this.textBox_P2YOrHeight.Text = P1.Y.ToString();
+                    }
+                    else if (((ObjectStructure.ShapeObjectStructure)Global_Data.UndoRedo.GetObjectByID(ObjectID)).MouseVector == 6)
+                    {
+                        this.textBox_X.Text = (P1.X + S.Width).ToString();
+                        this.textBox_P2XOrWidth.Text = P1.X.ToString();
+                    }
                 }
                 else
                 {
@@ -156,7 +166,7 @@ namespace Customized_Panel
                 this.label_Unit4.Text = Global_Data.UndoRedo.GetCurrentState().LabelUnit;
                 String DecimalFormatType = "0.##";
                 if (CultureInfo.CurrentCulture.Equals(CultureInfo.GetCultureInfo("ru-RU"))) {
-                    DecimalFormatType = "0,##";
+                    DecimalFormatType = "0.##";
                 }
                 Console.WriteLine("The current culture is {0}, {1}", CultureInfo.CurrentCulture.Name, DecimalFormatType);
                 
@@ -189,6 +199,18 @@ namespace Customized_Panel
                         SizeF S = Parser.string2sizef(((ObjectStructure.ShapeObjectStructure)Global_Data.UndoRedo.GetObjectByID(ObjectID)).ObjectSize);
                         this.textBox_P2XOrWidth.Text = ((P1.X + S.Width) / _DPI).ToString(DecimalFormatType);
                         this.textBox_P2YOrHeight.Text = ((P1.Y + S.Height) / _DPI).ToString(DecimalFormatType);
+                    }
+                    if (((ObjectStructure.ShapeObjectStructure)Global_Data.UndoRedo.GetObjectByID(ObjectID)).MouseVector == 2)
+                    {
+                        string Y2 = this.textBox_P2YOrHeight.Text;
+                        this.textBox_P2YOrHeight.Text = this.textBox_Y.Text;
+                        this.textBox_Y.Text = Y2;
+                    }
+                    else if (((ObjectStructure.ShapeObjectStructure)Global_Data.UndoRedo.GetObjectByID(ObjectID)).MouseVector == 6)
+                    {
+                        string X2 = this.textBox_P2XOrWidth.Text;
+                        this.textBox_P2XOrWidth.Text = this.textBox_X.Text;
+                        this.textBox_X.Text = X2;
                     }
                 }
                 else
@@ -407,9 +429,9 @@ namespace Customized_Panel
         #endregion
 
         /// <summary>
-        /// One handler serves all four text boxes. Only the box that raised the event is checked
-        /// for a number. The other three are parsed as they stand, so they must already hold
-        /// numbers. Each valid keystroke writes to the shape and redraws it.
+        /// One handler serves all four text boxes. All four boxes are checked, for whole numbers
+        /// in panel mode and for numbers in label mode. Each valid keystroke writes to the shape
+        /// and redraws it.
         /// </summary>
         private void textBox_X_TextChanged(object sender, EventArgs e)
         {
@@ -419,7 +441,8 @@ namespace Customized_Panel
                 {
                     // Panel values are whole dots, so only integers are accepted. The label branch
                     // below accepts fractional inches or millimetres.
-                    if (!Global.IsNumeric_Int(((TextBox)sender).Text)) { return; }
+                    if (!Global.IsNumeric_Int(this.textBox_X.Text) || !Global.IsNumeric_Int(this.textBox_Y.Text) ||
+                        !Global.IsNumeric_Int(this.textBox_P2XOrWidth.Text) || !Global.IsNumeric_Int(this.textBox_P2YOrHeight.Text)) { return; }
                     if (Global_Data.UndoRedo.GetObjectByID(ObjectID).ObjectType.Equals(0))
                     {
                         Point start_point = new Point(Convert.ToInt32(this.textBox_X.Text), Convert.ToInt32(this.textBox_Y.Text));    //确定Location
@@ -491,7 +514,8 @@ namespace Customized_Panel
                 }
                 else
                 {
-                    if (!Global.IsNumeric(((TextBox)sender).Text)) { return; }
+                    if (!Global.IsNumeric(this.textBox_X.Text) || !Global.IsNumeric(this.textBox_Y.Text) ||
+                        !Global.IsNumeric(this.textBox_P2XOrWidth.Text) || !Global.IsNumeric(this.textBox_P2YOrHeight.Text)) { return; }
                     if (Global_Data.UndoRedo.GetObjectByID(ObjectID).ObjectType.Equals(0))
                     {
                         Point start_point;    //确定Location
@@ -566,22 +590,22 @@ namespace Customized_Panel
                     {
                         if (Global_Data.UndoRedo.GetCurrentState().LabelUnit.Equals("mm"))
                         {
-                            Point start_point = new Point(Convert.ToInt32(Convert.ToDouble(this.textBox_X.Text, CultureInfo.InvariantCulture) * _DPI / 25.4, CultureInfo.InvariantCulture),
-                                                    Convert.ToInt32(Convert.ToDouble(this.textBox_Y.Text, CultureInfo.InvariantCulture) * _DPI / 25.4, CultureInfo.InvariantCulture));    //确定Location
+                            Point start_point = new Point(Convert.ToInt32(Convert.ToDouble(this.textBox_X.Text, CultureInfo.CurrentCulture) * _DPI / 25.4, CultureInfo.InvariantCulture),
+                                                    Convert.ToInt32(Convert.ToDouble(this.textBox_Y.Text, CultureInfo.CurrentCulture) * _DPI / 25.4, CultureInfo.InvariantCulture));    //确定Location
                             ((ObjectStructure.ShapeObjectStructure)Global_Data.UndoRedo.GetObjectByID(ObjectID)).ObjectLocation = start_point.ToString();
 
-                            Size S = new Size(Convert.ToInt32(Convert.ToDouble(this.textBox_P2XOrWidth.Text, CultureInfo.InvariantCulture) * _DPI / 25.4, CultureInfo.InvariantCulture),
-                                                    Convert.ToInt32(Convert.ToDouble(this.textBox_P2YOrHeight.Text, CultureInfo.InvariantCulture) * _DPI / 25.4, CultureInfo.InvariantCulture));
+                            Size S = new Size(Convert.ToInt32(Convert.ToDouble(this.textBox_P2XOrWidth.Text, CultureInfo.CurrentCulture) * _DPI / 25.4, CultureInfo.InvariantCulture),
+                                                    Convert.ToInt32(Convert.ToDouble(this.textBox_P2YOrHeight.Text, CultureInfo.CurrentCulture) * _DPI / 25.4, CultureInfo.InvariantCulture));
                             ((ObjectStructure.ShapeObjectStructure)Global_Data.UndoRedo.GetObjectByID(ObjectID)).ObjectSize = S.ToString();
                         }
                         else
                         {
-                            Point start_point = new Point(Convert.ToInt32(Convert.ToDouble(this.textBox_X.Text, CultureInfo.InvariantCulture) * _DPI, CultureInfo.InvariantCulture),
-                                                    Convert.ToInt32(Convert.ToDouble(this.textBox_Y.Text, CultureInfo.InvariantCulture) * _DPI, CultureInfo.InvariantCulture));    //确定Location
+                            Point start_point = new Point(Convert.ToInt32(Convert.ToDouble(this.textBox_X.Text, CultureInfo.CurrentCulture) * _DPI, CultureInfo.InvariantCulture),
+                                                    Convert.ToInt32(Convert.ToDouble(this.textBox_Y.Text, CultureInfo.CurrentCulture) * _DPI, CultureInfo.InvariantCulture));    //确定Location
                             ((ObjectStructure.ShapeObjectStructure)Global_Data.UndoRedo.GetObjectByID(ObjectID)).ObjectLocation = start_point.ToString();
 
-                            Size S = new Size(Convert.ToInt32(Convert.ToDouble(this.textBox_P2XOrWidth.Text, CultureInfo.InvariantCulture) * _DPI, CultureInfo.InvariantCulture),
-                                                    Convert.ToInt32(Convert.ToDouble(this.textBox_P2YOrHeight.Text, CultureInfo.InvariantCulture) * _DPI, CultureInfo.InvariantCulture));
+                            Size S = new Size(Convert.ToInt32(Convert.ToDouble(this.textBox_P2XOrWidth.Text, CultureInfo.CurrentCulture) * _DPI, CultureInfo.InvariantCulture),
+                                                    Convert.ToInt32(Convert.ToDouble(this.textBox_P2YOrHeight.Text, CultureInfo.CurrentCulture) * _DPI, CultureInfo.InvariantCulture));
                             ((ObjectStructure.ShapeObjectStructure)Global_Data.UndoRedo.GetObjectByID(ObjectID)).ObjectSize = S.ToString();
                         }
                     }
