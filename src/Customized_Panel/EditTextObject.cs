@@ -56,10 +56,10 @@ namespace Customized_Panel
 			create_toolbar_paint();
 			// The designer range is ±65535, and setting Value outside Minimum..Maximum throws, so
 			// the range is widened before the stored location is loaded.
-			numericUpDown_X.Minimum = decimal.MinValue;
-			numericUpDown_X.Maximum = decimal.MaxValue;
-			numericUpDown_Y.Minimum = decimal.MinValue;
-			numericUpDown_Y.Maximum = decimal.MaxValue;
+			numericUpDown_X.Minimum = int.MinValue;
+			numericUpDown_X.Maximum = int.MaxValue;
+			numericUpDown_Y.Minimum = int.MinValue;
+			numericUpDown_Y.Maximum = int.MaxValue;
 			_ = UndoRedo.GetObjectByID(ObjectID).ObjectLocation;
 			Point point = Parser.string2point(UndoRedo.GetObjectByID(ObjectID).ObjectLocation);
 			numericUpDown_X.Value = Convert.ToDecimal(point.X, CultureInfo.InvariantCulture);
@@ -407,7 +407,12 @@ namespace Customized_Panel
 						}
 					}
 				}
-				Font font = new Font(combobox_FontStyle.Text, Convert.ToSingle(combobox_FontSize.Text, CultureInfo.InvariantCulture), tmpFontStyle);
+				float fontSize;
+				if (!float.TryParse(combobox_FontSize.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fontSize))
+				{
+					return;
+				}
+				Font font = new Font(combobox_FontStyle.Text, fontSize, tmpFontStyle);
 				Image image = CreateText(textBox_Input.Text, font, CDropDown.Value);
 				((TextObjectStructure)UndoRedo.GetObjectByID(ObjectID)).TextContent = textBox_Input.Text;
 				((TextObjectStructure)UndoRedo.GetObjectByID(ObjectID)).ObjectSize = image.Size.ToString();
@@ -420,7 +425,7 @@ namespace Customized_Panel
 
 		private void font_SelectedValueChanged(object sender, EventArgs e)
 		{
-			if (IsInit)
+			if (IsInit && Global.IsNumeric_Int(combobox_FontSize.Text))
 			{
 				ToolStripButton toolStripButton = new ToolStripButton();
 				foreach (ToolStripItem item in toolStrip_font.Items)
