@@ -398,7 +398,9 @@ namespace Customized_Panel
             {
                 Global_Data.UndoRedo.GetObjectByID(ObjectID).TextColor = this.CDropDown_TextColor.Value.ToArgb();
                 Global_Data.UndoRedo.GetObjectByID(ObjectID).FontTypeface = combobox_FontStyle.Text;
-                Global_Data.UndoRedo.GetObjectByID(ObjectID).TextSize = System.Convert.ToInt32(combobox_FontSize.Text, System.Globalization.CultureInfo.InvariantCulture);
+                int tmpTextSize;
+                if (int.TryParse(combobox_FontSize.Text, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out tmpTextSize))
+                    Global_Data.UndoRedo.GetObjectByID(ObjectID).TextSize = tmpTextSize;
                 ((Customized_Panel)Global_Data.Key.Program.MainForm).UpdateCurrentPanel(false);
             }
         }
