@@ -164,9 +164,10 @@ namespace Customized_Panel.Global_Data.ToolClass
             // the same base.
             diff.Algorithm = XmlDiffAlgorithm.Fast;
             diff.Compare(document1, document2, diffWriter);
+            diffWriter.Flush();
 
-            // The buffer is read before the writer is closed; with no flush, output the writer
-            // still holds is not in the array.
+            // The buffer is read before the writer is closed; the flush above puts output the
+            // writer still holds into the array.
             string outputDiffFile = System.Text.Encoding.UTF8.GetString(ms.ToArray());
 
 
@@ -193,6 +194,7 @@ namespace Customized_Panel.Global_Data.ToolClass
             XmlDiff diff = new XmlDiff(options);
             diff.Algorithm = XmlDiffAlgorithm.Fast;
             diff.Compare(xmlDocument1, xmlDocument2, diffWriter);
+            diffWriter.Flush();
 
             string outputDiffFile = System.Text.Encoding.UTF8.GetString(ms.ToArray());
 
