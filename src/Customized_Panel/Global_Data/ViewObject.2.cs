@@ -330,7 +330,8 @@ namespace Customized_Panel.Global_Data
                             }
                             else if (((ToolBoxObjectStructure)baseObjectStructure).ButtonImageMode == ToolStripItemImageMode.IMAGEOVERTEXT)
                             {
-                                e.Graphics.DrawImage(Global_Data.ToolClass.ImageTool.ResizeImage(this.Image, this.Width, this.Height, true), 0, 0);
+                                using (Image imgOver = Global_Data.ToolClass.ImageTool.ResizeImage(this.Image, this.Width, this.Height, true))
+                                    e.Graphics.DrawImage(imgOver, 0, 0);
                             }
                         }
                         else if (baseObjectStructure.ObjectType == ViewObjectMode.TEXT_LABEL || baseObjectStructure.ObjectType == ViewObjectMode.BARCODE_LABEL)
@@ -414,10 +415,11 @@ namespace Customized_Panel.Global_Data
 
                                 // The style flags are combined with bitwise OR, so any mix of
                                 // bold, italic, underline and strikeout is kept.
-                                Font textFont = new Font(((TextObjectStructure)baseObjectStructure).FontTypeface, Convert.ToSingle(((TextObjectStructure)baseObjectStructure).TextSize * ((DoubleBufferedPanel)Parent).Ratio), ChangeFS);
-
-                                Bitmap bmNewImg = EditTextObject.CreateText(((TextObjectStructure)baseObjectStructure).TextContent, textFont, Color.FromArgb(((TextObjectStructure)baseObjectStructure).TextColor));
-                                e.Graphics.DrawImage(bmNewImg, 0, 0);
+                                using (Font textFont = new Font(((TextObjectStructure)baseObjectStructure).FontTypeface, Convert.ToSingle(((TextObjectStructure)baseObjectStructure).TextSize * ((DoubleBufferedPanel)Parent).Ratio), ChangeFS))
+                                using (Bitmap bmNewImg = EditTextObject.CreateText(((TextObjectStructure)baseObjectStructure).TextContent, textFont, Color.FromArgb(((TextObjectStructure)baseObjectStructure).TextColor)))
+                                {
+                                    e.Graphics.DrawImage(bmNewImg, 0, 0);
+                                }
                             }
                             else
                             {
@@ -428,13 +430,15 @@ namespace Customized_Panel.Global_Data
                                 }
                                 else
                                 {
-                                    e.Graphics.DrawImage(Global_Data.ToolClass.ImageTool.ResizeImage(this.Image, this.Width, this.Height, true), 0, 0);
+                                    using (Image imgFree = Global_Data.ToolClass.ImageTool.ResizeImage(this.Image, this.Width, this.Height, true))
+                                        e.Graphics.DrawImage(imgFree, 0, 0);
                                 }
                             }                            
                         }
                         else
                         {
-                            e.Graphics.DrawImage(Global_Data.ToolClass.ImageTool.ResizeImage(this.Image, this.Width, this.Height, true), 0, 0);
+                            using (Image imgOther = Global_Data.ToolClass.ImageTool.ResizeImage(this.Image, this.Width, this.Height, true))
+                                e.Graphics.DrawImage(imgOther, 0, 0);
                         }
                     }
                     else if (baseObjectStructure.ObjectType == ViewObjectMode.RAW_IMAGE_BLOCK)
