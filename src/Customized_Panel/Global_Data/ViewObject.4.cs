@@ -80,11 +80,11 @@ namespace Customized_Panel.Global_Data
                         }
                         else if (((LabelTextObjectStructure)baseObjectStructure).Alignment == 2)
                         {
-                            Location = new Point(Convert.ToInt32((objPosition.X - (Size.Width / 2)) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
+                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - (Size.Width / 2)), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
                         }
                         else if (((LabelTextObjectStructure)baseObjectStructure).Alignment == 3)
                         {
-                            Location = new Point(Convert.ToInt32((objPosition.X - Size.Width) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
+                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - Size.Width), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
                         }
                         break;
                     case 90:
@@ -92,15 +92,15 @@ namespace Customized_Panel.Global_Data
                         {
                             // At 90 degrees the stored point is the right edge, so the panel
                             // extends to the left of it.
-                            Location = new Point(Convert.ToInt32((objPosition.X - Size.Width) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
+                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - Size.Width), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
                         }
                         else if (((LabelTextObjectStructure)baseObjectStructure).Alignment == 2)
                         {
-                            Location = new Point(Convert.ToInt32((objPosition.X - Size.Width) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - (Size.Height / 2)) * ((DoubleBufferedPanel)Parent).Ratio));
+                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - Size.Width), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - (Size.Height / 2)));
                         }
                         else if (((LabelTextObjectStructure)baseObjectStructure).Alignment == 3)
                         {
-                            Location = new Point(Convert.ToInt32((objPosition.X - Size.Width) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - Size.Height) * ((DoubleBufferedPanel)Parent).Ratio));
+                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - Size.Width), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - Size.Height));
                         }
                         break;
                     case 180:
@@ -108,17 +108,17 @@ namespace Customized_Panel.Global_Data
                         {
                             // At 180 degrees the stored point is the bottom-right corner, so both
                             // the width and the height are subtracted.
-                            Location = new Point(Convert.ToInt32((objPosition.X - Size.Width) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - Size.Height) * ((DoubleBufferedPanel)Parent).Ratio));
+                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - Size.Width), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - Size.Height));
                         }
                         else if (((LabelTextObjectStructure)baseObjectStructure).Alignment == 2)
                         {
-                            Location = new Point(Convert.ToInt32((objPosition.X - (Size.Width / 2)) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - Size.Height) * ((DoubleBufferedPanel)Parent).Ratio));
+                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - (Size.Width / 2)), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - Size.Height));
                         }
                         else if (((LabelTextObjectStructure)baseObjectStructure).Alignment == 3)
                         {
                             // With a 180 degree turn, right alignment mirrors to the same X as the
                             // anchor point.
-                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - Size.Height) * ((DoubleBufferedPanel)Parent).Ratio));
+                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - Size.Height));
                         }
                         break;
                     case 270:
@@ -126,11 +126,11 @@ namespace Customized_Panel.Global_Data
                         {
                             // At 270 degrees the stored point is the bottom edge, so the panel
                             // extends upward.
-                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - Size.Height) * ((DoubleBufferedPanel)Parent).Ratio));
+                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - Size.Height));
                         }
                         else if (((LabelTextObjectStructure)baseObjectStructure).Alignment == 2)
                         {
-                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - (Size.Height / 2)) * ((DoubleBufferedPanel)Parent).Ratio));
+                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - (Size.Height / 2)));
                         }
                         else if (((LabelTextObjectStructure)baseObjectStructure).Alignment == 3)
                         {
@@ -154,20 +154,20 @@ namespace Customized_Panel.Global_Data
                         Size = new Size(Convert.ToInt32(objSize.Width * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objSize.Height * ((DoubleBufferedPanel)Parent).Ratio));
                         break;
                     case 90:
-                        Location = new Point(Convert.ToInt32((objPosition.X - Size.Width) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
                         // At 90 degrees the stored width and height are swapped for the on-screen
                         // panel.
                         Size = new Size(Convert.ToInt32(objSize.Height * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objSize.Width * ((DoubleBufferedPanel)Parent).Ratio));
+                        Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - Size.Width), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
                         break;
                     case 180:
-                        Location = new Point(Convert.ToInt32((objPosition.X - Size.Width) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - Size.Height) * ((DoubleBufferedPanel)Parent).Ratio));
                         Size = new Size(Convert.ToInt32(objSize.Width * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objSize.Height * ((DoubleBufferedPanel)Parent).Ratio));
+                        Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - Size.Width), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - Size.Height));
                         break;
                     case 270:
-                        Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - Size.Height) * ((DoubleBufferedPanel)Parent).Ratio));
                         // At 270 degrees the stored width and height are also swapped for the
                         // on-screen panel.
                         Size = new Size(Convert.ToInt32(objSize.Height * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objSize.Width * ((DoubleBufferedPanel)Parent).Ratio));
+                        Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - Size.Height));
                         break;
                 }
             }
@@ -192,49 +192,49 @@ namespace Customized_Panel.Global_Data
                             }
                             else if (((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "2")
                             {
-                                Location = new Point(Convert.ToInt32((objPosition.X - (Size.Width / 2)) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
+                                Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - (Size.Width / 2)), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
                             }
                             else if (((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "3")
                             {
-                                Location = new Point(Convert.ToInt32((objPosition.X - Size.Width) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
+                                Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - Size.Width), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
                             }
                             break;
                         case 90:
                             if (((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "0" || ((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "1")
                             {
-                                Location = new Point(Convert.ToInt32((objPosition.X - Size.Width) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
+                                Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - Size.Width), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
                             }
                             else if (((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "2")
                             {
-                                Location = new Point(Convert.ToInt32((objPosition.X - Size.Width) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - (Size.Height / 2)) * ((DoubleBufferedPanel)Parent).Ratio));
+                                Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - Size.Width), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - (Size.Height / 2)));
                             }
                             else if (((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "3")
                             {
-                                Location = new Point(Convert.ToInt32((objPosition.X - Size.Width) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - Size.Height) * ((DoubleBufferedPanel)Parent).Ratio));
+                                Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - Size.Width), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - Size.Height));
                             }
                             break;
                         case 180:
                             if (((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "0" || ((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "1")
                             {
-                                Location = new Point(Convert.ToInt32((objPosition.X - Size.Width) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - Size.Height) * ((DoubleBufferedPanel)Parent).Ratio));
+                                Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - Size.Width), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - Size.Height));
                             }
                             else if (((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "2")
                             {
-                                Location = new Point(Convert.ToInt32((objPosition.X - (Size.Width / 2)) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - Size.Height) * ((DoubleBufferedPanel)Parent).Ratio));
+                                Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - (Size.Width / 2)), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - Size.Height));
                             }
                             else if (((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "3")
                             {
-                                Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - Size.Height) * ((DoubleBufferedPanel)Parent).Ratio));
+                                Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - Size.Height));
                             }
                             break;
                         case 270:
                             if (((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "0" || ((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "1")
                             {
-                                Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - Size.Height) * ((DoubleBufferedPanel)Parent).Ratio));
+                                Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - Size.Height));
                             }
                             else if (((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "2")
                             {
-                                Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - (Size.Height / 2)) * ((DoubleBufferedPanel)Parent).Ratio));
+                                Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - (Size.Height / 2)));
                             }
                             else if (((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "3")
                             {
@@ -253,13 +253,13 @@ namespace Customized_Panel.Global_Data
                             Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
                             break;
                         case 90:
-                            Location = new Point(Convert.ToInt32((objPosition.X - Size.Width) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
+                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - Size.Width), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio));
                             break;
                         case 180:
-                            Location = new Point(Convert.ToInt32((objPosition.X - Size.Width) * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - Size.Height) * ((DoubleBufferedPanel)Parent).Ratio));
+                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio - Size.Width), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - Size.Height));
                             break;
                         case 270:
-                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32((objPosition.Y - Size.Height) * ((DoubleBufferedPanel)Parent).Ratio));
+                            Location = new Point(Convert.ToInt32(objPosition.X * ((DoubleBufferedPanel)Parent).Ratio), Convert.ToInt32(objPosition.Y * ((DoubleBufferedPanel)Parent).Ratio - Size.Height));
                             break;
                     }
                 }
