@@ -41,19 +41,19 @@ namespace Customized_Panel.Global_Data {
                                     ).ToString();
                         } else if(((LabelTextObjectStructure)baseObjectStructure).Alignment == 2) {
                             // The anchor is the horizontal middle. Size.Width / 2 is integer
-                            // division, so an odd width of 41 adds 20. The Width offset is added
-                            // after the division by Ratio, so it is not divided by Ratio.
+                            // division, so an odd width of 41 adds 20. The on-screen Width offset
+                            // is added before the division by Ratio.
                             baseObjectStructure.ObjectLocation = new Point
                                 (
-                                    Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width / 2, CultureInfo.InvariantCulture),
+                                    Convert.ToInt32((Location.X + Size.Width / 2) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
                                     Convert.ToInt32((Location.Y / ((DoubleBufferedPanel)Parent).Ratio), CultureInfo.InvariantCulture)
                                     ).ToString();
                         } else if(((LabelTextObjectStructure)baseObjectStructure).Alignment == 3) {
                             // The anchor is the right edge. For example, Location.X 100, Ratio 2
-                            // and Width 40 give 50 + 40 = 90.
+                            // and Width 40 give (100 + 40) / 2 = 70.
                             baseObjectStructure.ObjectLocation = new Point
                                 (
-                                    Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width, CultureInfo.InvariantCulture),
+                                    Convert.ToInt32((Location.X + Size.Width) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
                                     Convert.ToInt32((Location.Y / ((DoubleBufferedPanel)Parent).Ratio), CultureInfo.InvariantCulture)
                                     ).ToString();
                         }
@@ -65,20 +65,20 @@ namespace Customized_Panel.Global_Data {
                         if(((LabelTextObjectStructure)baseObjectStructure).Alignment == 0 || ((LabelTextObjectStructure)baseObjectStructure).Alignment == 1) {
                             baseObjectStructure.ObjectLocation = new Point
                                 (
-                                    Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width, CultureInfo.InvariantCulture),
+                                    Convert.ToInt32((Location.X + Size.Width) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
                                     Convert.ToInt32((Location.Y / ((DoubleBufferedPanel)Parent).Ratio), CultureInfo.InvariantCulture)
                                     ).ToString();
                         } else if(((LabelTextObjectStructure)baseObjectStructure).Alignment == 2) {
                             baseObjectStructure.ObjectLocation = new Point
                                 (
-                                    Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width, CultureInfo.InvariantCulture),
-                                    Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height / 2, CultureInfo.InvariantCulture)
+                                    Convert.ToInt32((Location.X + Size.Width) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
+                                    Convert.ToInt32((Location.Y + Size.Height / 2) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                     ).ToString();
                         } else if(((LabelTextObjectStructure)baseObjectStructure).Alignment == 3) {
                             baseObjectStructure.ObjectLocation = new Point
                                 (
-                                    Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width, CultureInfo.InvariantCulture),
-                                    Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height, CultureInfo.InvariantCulture)
+                                    Convert.ToInt32((Location.X + Size.Width) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
+                                    Convert.ToInt32((Location.Y + Size.Height) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                     ).ToString();
                         }
                         break;
@@ -90,20 +90,20 @@ namespace Customized_Panel.Global_Data {
                         if(((LabelTextObjectStructure)baseObjectStructure).Alignment == 0 || ((LabelTextObjectStructure)baseObjectStructure).Alignment == 1) {
                             baseObjectStructure.ObjectLocation = new Point
                                 (
-                                    Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width, CultureInfo.InvariantCulture),
-                                    Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height, CultureInfo.InvariantCulture)
+                                    Convert.ToInt32((Location.X + Size.Width) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
+                                    Convert.ToInt32((Location.Y + Size.Height) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                     ).ToString();
                         } else if(((LabelTextObjectStructure)baseObjectStructure).Alignment == 2) {
                             baseObjectStructure.ObjectLocation = new Point
                                 (
-                                    Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width / 2, CultureInfo.InvariantCulture),
-                                    Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height, CultureInfo.InvariantCulture)
+                                    Convert.ToInt32((Location.X + Size.Width / 2) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
+                                    Convert.ToInt32((Location.Y + Size.Height) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                     ).ToString();
                         } else if(((LabelTextObjectStructure)baseObjectStructure).Alignment == 3) {
                             baseObjectStructure.ObjectLocation = new Point
                                 (
                                     Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
-                                    Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height, CultureInfo.InvariantCulture)
+                                    Convert.ToInt32((Location.Y + Size.Height) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                     ).ToString();
                         }
 
@@ -118,13 +118,13 @@ namespace Customized_Panel.Global_Data {
                             baseObjectStructure.ObjectLocation = new Point
                                 (
                                     Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
-                                    Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height, CultureInfo.InvariantCulture)
+                                    Convert.ToInt32((Location.Y + Size.Height) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                     ).ToString();
                         } else if(((LabelTextObjectStructure)baseObjectStructure).Alignment == 2) {
                             baseObjectStructure.ObjectLocation = new Point
                                 (
                                     Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
-                                    Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height / 2, CultureInfo.InvariantCulture)
+                                    Convert.ToInt32((Location.Y + Size.Height / 2) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                     ).ToString();
                         } else if(((LabelTextObjectStructure)baseObjectStructure).Alignment == 3) {
                             baseObjectStructure.ObjectLocation = new Point
@@ -162,7 +162,7 @@ namespace Customized_Panel.Global_Data {
                         // at Ratio 1 stores "{Width=100, Height=40}".
                         baseObjectStructure.ObjectLocation = new Point
                             (
-                                Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width, CultureInfo.InvariantCulture),
+                                Convert.ToInt32((Location.X + Size.Width) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
                                 Convert.ToInt32((Location.Y / ((DoubleBufferedPanel)Parent).Ratio), CultureInfo.InvariantCulture)
                                 ).ToString();
                         baseObjectStructure.ObjectSize = new Size
@@ -177,8 +177,8 @@ namespace Customized_Panel.Global_Data {
                         // its orientation. Only the anchor moves to the bottom-right.
                         baseObjectStructure.ObjectLocation = new Point
                             (
-                                Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width, CultureInfo.InvariantCulture),
-                                Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height, CultureInfo.InvariantCulture)
+                                Convert.ToInt32((Location.X + Size.Width) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
+                                Convert.ToInt32((Location.Y + Size.Height) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                 ).ToString();
                         baseObjectStructure.ObjectSize = new Size
                             (
@@ -188,12 +188,12 @@ namespace Customized_Panel.Global_Data {
                         break;
 
                     case 270:
-                        // At 270 degrees this branch offsets Y by Size.Width, not Size.Height.
-                        // This differs from the text and barcode 270 cases.
+                        // At 270 degrees this branch offsets Y by Size.Height, the same as the
+                        // text and barcode 270 cases.
                         baseObjectStructure.ObjectLocation = new Point
                             (
                                 Convert.ToInt32((Location.X / ((DoubleBufferedPanel)Parent).Ratio), CultureInfo.InvariantCulture),
-                                Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Width, CultureInfo.InvariantCulture)
+                                Convert.ToInt32((Location.Y + Size.Height) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                 ).ToString();
                         // Width and height are swapped here as well, matching the 90-degree case.
                         baseObjectStructure.ObjectSize = new Size
@@ -231,13 +231,13 @@ namespace Customized_Panel.Global_Data {
                                 // division, so an odd width drops half a pixel.
                                 baseObjectStructure.ObjectLocation = new Point
                                         (
-                                            Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width / 2, CultureInfo.InvariantCulture),
+                                            Convert.ToInt32((Location.X + Size.Width / 2) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
                                             Convert.ToInt32((Location.Y / ((DoubleBufferedPanel)Parent).Ratio), CultureInfo.InvariantCulture)
                                             ).ToString();
                             } else if(((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "3") {
                                 baseObjectStructure.ObjectLocation = new Point
                                         (
-                                            Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width, CultureInfo.InvariantCulture),
+                                            Convert.ToInt32((Location.X + Size.Width) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
                                             Convert.ToInt32((Location.Y / ((DoubleBufferedPanel)Parent).Ratio), CultureInfo.InvariantCulture)
                                             ).ToString();
 
@@ -250,20 +250,20 @@ namespace Customized_Panel.Global_Data {
                             if(((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "0" || ((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "1") {
                                 baseObjectStructure.ObjectLocation = new Point
                                         (
-                                            Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width, CultureInfo.InvariantCulture),
+                                            Convert.ToInt32((Location.X + Size.Width) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
                                             Convert.ToInt32((Location.Y / ((DoubleBufferedPanel)Parent).Ratio), CultureInfo.InvariantCulture)
                                             ).ToString();
                             } else if(((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "2") {
                                 baseObjectStructure.ObjectLocation = new Point
                                         (
-                                            Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width, CultureInfo.InvariantCulture),
-                                            Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height / 2, CultureInfo.InvariantCulture)
+                                            Convert.ToInt32((Location.X + Size.Width) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
+                                            Convert.ToInt32((Location.Y + Size.Height / 2) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                             ).ToString();
                             } else if(((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "3") {
                                 baseObjectStructure.ObjectLocation = new Point
                                         (
-                                            Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width, CultureInfo.InvariantCulture),
-                                            Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height, CultureInfo.InvariantCulture)
+                                            Convert.ToInt32((Location.X + Size.Width) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
+                                            Convert.ToInt32((Location.Y + Size.Height) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                             ).ToString();
 
                             }
@@ -273,14 +273,14 @@ namespace Customized_Panel.Global_Data {
                             if(((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "0" || ((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "1") {
                                 baseObjectStructure.ObjectLocation = new Point
                                         (
-                                            Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width, CultureInfo.InvariantCulture),
-                                            Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height, CultureInfo.InvariantCulture)
+                                            Convert.ToInt32((Location.X + Size.Width) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
+                                            Convert.ToInt32((Location.Y + Size.Height) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                             ).ToString();
                             } else if(((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "2") {
                                 baseObjectStructure.ObjectLocation = new Point
                                         (
-                                            Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width / 2, CultureInfo.InvariantCulture),
-                                            Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height, CultureInfo.InvariantCulture)
+                                            Convert.ToInt32((Location.X + Size.Width / 2) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
+                                            Convert.ToInt32((Location.Y + Size.Height) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                             ).ToString();
                             } else if(((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "3") {
                                 // For 180 degrees with alignment 3, the X offset is dropped, so
@@ -288,7 +288,7 @@ namespace Customized_Panel.Global_Data {
                                 baseObjectStructure.ObjectLocation = new Point
                                         (
                                             Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
-                                            Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height, CultureInfo.InvariantCulture)
+                                            Convert.ToInt32((Location.Y + Size.Height) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                             ).ToString();
                             }
 
@@ -300,13 +300,13 @@ namespace Customized_Panel.Global_Data {
                                 baseObjectStructure.ObjectLocation = new Point
                                         (
                                             Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
-                                            Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height, CultureInfo.InvariantCulture)
+                                            Convert.ToInt32((Location.Y + Size.Height) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                             ).ToString();
                             } else if(((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "2") {
                                 baseObjectStructure.ObjectLocation = new Point
                                         (
                                             Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
-                                            Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height / 2, CultureInfo.InvariantCulture)
+                                            Convert.ToInt32((Location.Y + Size.Height / 2) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                             ).ToString();
                             } else if(((LabelBarcodeObjectStructure)baseObjectStructure).Option5 == "3") {
                                 // For 270 degrees with alignment 3, no offset is applied, so the
@@ -334,7 +334,7 @@ namespace Customized_Panel.Global_Data {
                         case 90:
                             baseObjectStructure.ObjectLocation = new Point
                                     (
-                                        Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width, CultureInfo.InvariantCulture),
+                                        Convert.ToInt32((Location.X + Size.Width) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
                                         Convert.ToInt32((Location.Y / ((DoubleBufferedPanel)Parent).Ratio), CultureInfo.InvariantCulture)
                                         ).ToString();
                             break;
@@ -342,8 +342,8 @@ namespace Customized_Panel.Global_Data {
                         case 180:
                             baseObjectStructure.ObjectLocation = new Point
                                     (
-                                        Convert.ToInt32(Location.X / ((DoubleBufferedPanel)Parent).Ratio + Size.Width, CultureInfo.InvariantCulture),
-                                        Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height, CultureInfo.InvariantCulture)
+                                        Convert.ToInt32((Location.X + Size.Width) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture),
+                                        Convert.ToInt32((Location.Y + Size.Height) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                         ).ToString();
                             break;
 
@@ -351,7 +351,7 @@ namespace Customized_Panel.Global_Data {
                             baseObjectStructure.ObjectLocation = new Point
                                     (
                                         Convert.ToInt32((Location.X / ((DoubleBufferedPanel)Parent).Ratio), CultureInfo.InvariantCulture),
-                                        Convert.ToInt32(Location.Y / ((DoubleBufferedPanel)Parent).Ratio + Size.Height, CultureInfo.InvariantCulture)
+                                        Convert.ToInt32((Location.Y + Size.Height) / ((DoubleBufferedPanel)Parent).Ratio, CultureInfo.InvariantCulture)
                                         ).ToString();
                             break;
                     }
