@@ -527,6 +527,7 @@ namespace Customized_Panel
             this.dataGridView_COUNTER_List.RowTemplate.Height = 24;
             this.dataGridView_COUNTER_List.Size = new System.Drawing.Size(629, 210);
             this.dataGridView_COUNTER_List.TabIndex = 6;
+            this.dataGridView_COUNTER_List.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_CellContentClick);
             this.dataGridView_COUNTER_List.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_COUNTER_List_CellEndEdit);
             // 
             // button_OK
