@@ -227,17 +227,15 @@ namespace Customized_Panel
             // remove anything.
             if (dat.Columns[e.ColumnIndex] is DataGridViewButtonColumn && e.RowIndex >= 0)
             {
-                // Cells[0] is the variable column in every grid. Stripping the kind prefix and "$"
+                // Cells[0] is the variable column in every grid. Stripping the kind prefix, "$" and "@"
                 // leaves only the index, so "FORMULA12$" becomes "12" and can be deleted, while
                 // "VAL3" becomes "3" and is kept. Disabled delete cells still raise this event, so
                 // this check is what actually protects the first five.
-                var str = ((string)dat.Rows[e.RowIndex].Cells[0].Value).Replace("STR", "").Replace("VAL", "").Replace("FORMULA", "").Replace("$", ""); //formula't var ben jel allhat v nem
+                var str = ((string)dat.Rows[e.RowIndex].Cells[0].Value).Replace("STR", "").Replace("VAL", "").Replace("FORMULA", "").Replace("$", "").Replace("@", ""); //formula't var ben jel allhat v nem
                 if (!str.Equals("0") && !str.Equals("1") && !str.Equals("2") && !str.Equals("3") && !str.Equals("4"))
                 {
                     dat.Rows.RemoveAt(e.RowIndex);
-                    // Only the string, number and formula grids are wired to this handler, so no
-                    // counter case is needed. After a removal, the freed name must go back into
-                    // that tab's combo box.
+                    // After a removal, the freed name must go back into that tab's combo box.
                     switch (dat.Name)
                     {
                         case "dataGridView_STR_List":
@@ -248,6 +246,9 @@ namespace Customized_Panel
                             break;
                         case "dataGridView_FORMULA_List":
                             check_comboboxData_FORMULA();
+                            break;
+                        case "dataGridView_COUNTER_List":
+                            check_comboboxData_COUNTER();
                             break;
                     }
                 }
@@ -273,7 +274,7 @@ namespace Customized_Panel
                     comboBox_STR_VAR.Items.Add("STR" + i + "$");
                 }
             }
-            comboBox_STR_VAR.SelectedIndex = 0;
+            comboBox_STR_VAR.SelectedIndex = comboBox_STR_VAR.Items.Count > 0 ? 0 : -1;
         }
 
         private void check_comboboxData_VAL()
@@ -291,7 +292,7 @@ namespace Customized_Panel
                     comboBox_VAL_VAR.Items.Add("VAL" + i);
                 }
             }
-            comboBox_VAL_VAR.SelectedIndex = 0;
+            comboBox_VAL_VAR.SelectedIndex = comboBox_VAL_VAR.Items.Count > 0 ? 0 : -1;
         }
 
         private void check_comboboxData_FORMULA()
@@ -309,7 +310,7 @@ namespace Customized_Panel
                     comboBox_FORMULA_VAR.Items.Add("FORMULA" + i + "$");
                 }
             }
-            comboBox_FORMULA_VAR.SelectedIndex = 0;
+            comboBox_FORMULA_VAR.SelectedIndex = comboBox_FORMULA_VAR.Items.Count > 0 ? 0 : -1;
         }
 
         private void check_comboboxData_COUNTER()
@@ -328,7 +329,7 @@ namespace Customized_Panel
                     comboBox_COUNTER_VAR.Items.Add("@" + i);
                 }
             }
-            comboBox_COUNTER_VAR.SelectedIndex = 0;
+            comboBox_COUNTER_VAR.SelectedIndex = comboBox_COUNTER_VAR.Items.Count > 0 ? 0 : -1;
         }
 
         private void dataGridView_VAL_List_CellEndEdit(object sender, DataGridViewCellEventArgs e)
