@@ -94,7 +94,7 @@ namespace Customized_Panel.MainView.Label
             string dspformat = "0.##";
             if (CultureInfo.CurrentCulture.Equals(CultureInfo.GetCultureInfo("ru-RU")))
             {
-                dspformat = "0,##";
+                dspformat = "0.##";
             }
             Console.WriteLine("The current culture is {0}, {1}", CultureInfo.CurrentCulture.Name, dspformat);
             // Any unit other than "mm" is treated as inches. Stored values are printer dots, so mm
@@ -366,7 +366,8 @@ namespace Customized_Panel.MainView.Label
             {
                 case 1:
                     radioButton_FixedText.Checked = true;
-                    textBox_TextContent.Text = ((Global_Data.ObjectStructure.LabelBlockObjectStructure)UndoRedo.GetObjectByID(ObjectID)).TextContent;
+                    textBox_TextContent.Text = ((Global_Data.ObjectStructure.LabelBlockObjectStructure)UndoRedo.GetObjectByID(ObjectID)).TextContent
+                        .Replace("\\[L]", "\n").Replace("\\[R]", "\r").Replace("\\[\"]", "\"");
                     comboBox_STR.SelectedIndex = 0;
                     comboBox_VAL.SelectedIndex = 0;
                     comboBox_Formula.SelectedIndex = 0;
