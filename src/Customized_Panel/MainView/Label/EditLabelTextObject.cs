@@ -127,7 +127,7 @@ namespace Customized_Panel.MainView.Label
             comboBox_Alignment.Text = ((LabelTextObjectStructure) UndoRedo.GetObjectByID(ObjectID)).Alignment.ToString();
 
             var decimalPlace = "0.##";
-            if (CultureInfo.CurrentCulture.Equals(CultureInfo.GetCultureInfo("ru-RU"))) decimalPlace = "0,##";
+            if (CultureInfo.CurrentCulture.Equals(CultureInfo.GetCultureInfo("ru-RU"))) decimalPlace = "0.##";
             if (UndoRedo.GetCurrentState().LabelUnit.Equals("mm"))
             {
                 var position =
@@ -396,7 +396,8 @@ namespace Customized_Panel.MainView.Label
             {
                 case 1:
                     radioButton_FixedText.Checked = true;
-                    textBox_TextContent.Text = ((LabelTextObjectStructure)UndoRedo.GetObjectByID(ObjectID)).TextContent;
+                    textBox_TextContent.Text = ((LabelTextObjectStructure)UndoRedo.GetObjectByID(ObjectID)).TextContent
+                        .Replace("\\[L]", "\n").Replace("\\[R]", "\r").Replace("\\[\"]", "\"");
                     comboBox_STR.SelectedIndex = 0;
                     comboBox_VAL.SelectedIndex = 0;
                     comboBox_Formula.SelectedIndex = 0;
