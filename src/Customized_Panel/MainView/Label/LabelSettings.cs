@@ -101,9 +101,9 @@ namespace Customized_Panel.MainView.Label
         //----------------------------------------------------------------------
         private double UnitToDot(string _Value)
         {
-            // The text must use '.' as its decimal separator, because parsing uses the invariant
-            // culture.
-            double value = Convert.ToDouble(_Value, CultureInfo.InvariantCulture);
+            // The text must use the current culture's decimal separator, the same one the
+            // display formatting uses.
+            double value = Convert.ToDouble(_Value, CultureInfo.CurrentCulture);
             double Value = 0;
             double DPI = 203;
             // Inverse of DotToUnit: 50.8 mm * 203 / 25.4 = 406 dots, and 2 inch * 203 = 406 dots.
@@ -127,9 +127,11 @@ namespace Customized_Panel.MainView.Label
             // filled.
             if (IsInit)
             {
+                IsInit = false;
                 textBox_Gap.Text = DotToUnit((double)textBox_Gap.Tag).ToString("0.##");
                 textBox_Width.Text = DotToUnit((double)textBox_Width.Tag).ToString("0.##");
                 textBox_Height.Text = DotToUnit((double)textBox_Height.Tag).ToString("0.##");
+                IsInit = true;
                 label_Unit1.Text = comboBox_Unit.Text;
                 label_Unit2.Text = comboBox_Unit.Text;
                 label_Unit3.Text = comboBox_Unit.Text;
