@@ -33,10 +33,9 @@ namespace Customized_Panel.MainView.Label
                     // * 4 folds 2 + 3 first and gives 20, not 14.
                     if (IsMatch(op_md, tmp_arr[i][0]))
                     {
-                        // The operands go to IsNumeric as they stand, before replaceByVar, unlike
-                        // the plus and minus branch. A variable operand only passes here if its
-                        // raw token is numeric.
-                        if (Global.IsNumeric(tmp_arr[i - 1]) && Global.IsNumeric(tmp_arr[i + 1]))
+                        // The operands go to IsNumeric after replaceByVar, as in the plus and
+                        // minus branch.
+                        if (Global.IsNumeric(replaceByVar(tmp_arr[i - 1])) && Global.IsNumeric(replaceByVar(tmp_arr[i + 1])))
                         {
                             double tmp_num = 0;
                             if (tmp_arr[i][0] == '*')
@@ -438,10 +437,10 @@ namespace Customized_Panel.MainView.Label
                             }
                             else
                             {
-                                // This compares the second argument to the first, quotes included.
+                                // This compares the first argument to the second, quotes included.
                                 // Culture-sensitive CompareTo decides the order, and the result is
                                 // mapped to 1, -1 or 0.
-                                int tmp_num = replaceByVar(tmp_arr[tmp_arr.Count - 1]).CompareTo(replaceByVar(tmp_arr[tmp_arr.Count - 2]));
+                                int tmp_num = replaceByVar(tmp_arr[tmp_arr.Count - 2]).CompareTo(replaceByVar(tmp_arr[tmp_arr.Count - 1]));
                                 if (tmp_num > 0)
                                     tmp_arr[tmp_arr.Count - 1] = "1";
                                 else if (tmp_num < 0)
@@ -680,12 +679,11 @@ namespace Customized_Panel.MainView.Label
                                 else if (numberFormat.Equals("Scientific"))
                                 {
                                     // The E2 format always writes a three-digit exponent. The
-                                    // character after '+' is removed to leave two digits, so 12345
-                                    // gives 1.23E+04. For a negative exponent there is no '+', and
-                                    // the first mantissa digit is removed instead.
+                                    // character after the exponent sign is removed to leave two
+                                    // digits, so 12345 gives 1.23E+04.
                                     string tmp_result = number.ToString("E2", new CultureInfo("en-US"));
-                                    int indexe = tmp_result.IndexOf('+');
-                                    tmp_result = tmp_result.Remove(indexe + 1, 1);
+                                    int indexe = tmp_result.IndexOf('E');
+                                    tmp_result = tmp_result.Remove(indexe + 2, 1);
                                     result += tmp_result;
                                 }
                                 else if (numberFormat.Equals("Yes/No"))
@@ -749,7 +747,7 @@ namespace Customized_Panel.MainView.Label
                                     pos_end = 99999999;
                                     return;
                                 }
-                                else if (System.Convert.ToInt32(replaceByVar(tmp_arr[tmp_arr.Count - 2]), CultureInfo.InvariantCulture) + System.Convert.ToInt32(replaceByVar(tmp_arr[tmp_arr.Count - 1]), CultureInfo.InvariantCulture) > replaceByVar(tmp_arr[tmp_arr.Count - 3]).Length - 2)
+                                else if (System.Convert.ToInt32(replaceByVar(tmp_arr[tmp_arr.Count - 2]), CultureInfo.InvariantCulture) + System.Convert.ToInt32(replaceByVar(tmp_arr[tmp_arr.Count - 1]), CultureInfo.InvariantCulture) > replaceByVar(tmp_arr[tmp_arr.Count - 3]).Length - 1)
                                 {
                                     tmp_arr.Clear();
                                     pos_end = 99999999;
@@ -791,9 +789,9 @@ namespace Customized_Panel.MainView.Label
                                         from_str = from_str.ToUpper();
                                         to_str = to_str.ToUpper();
                                     }
-                                    // The argument order here is the reverse of the two-argument
-                                    // STRCOMP, which compares the second argument to the first.
-                                    int tmp_num = from_str.CompareTo(to_str);
+                                    // As in the two-argument STRCOMP, the first argument is
+                                    // compared to the second.
+                                    int tmp_num = to_str.CompareTo(from_str);
                                     if (tmp_num > 0)
                                         tmp_arr[tmp_arr.Count - 1] = "1";
                                     else if (tmp_num < 0)
@@ -832,8 +830,8 @@ namespace Customized_Panel.MainView.Label
                                     string to_str = replaceByVar(tmp_arr[tmp_arr.Count - 1]);
                                     to_str = to_str.Substring(1, to_str.Length - 2);
                                     // The offset is added back to give a 1-based position in the
-                                    // whole string. A miss returns the offset itself, not 0.
-                                    tmp_arr[tmp_arr.Count - 1] = (1 + System.Convert.ToInt32(replaceByVar(tmp_arr[tmp_arr.Count - 3]), CultureInfo.InvariantCulture) + from_str.IndexOf(to_str)).ToString();
+                                    // whole string. A miss returns 0.
+                                    tmp_arr[tmp_arr.Count - 1] = (from_str.IndexOf(to_str) < 0 ? 0 : 1 + System.Convert.ToInt32(replaceByVar(tmp_arr[tmp_arr.Count - 3]), CultureInfo.InvariantCulture) + from_str.IndexOf(to_str)).ToString();
                                     tmp_arr.RemoveAt(tmp_arr.Count - 2);
                                     tmp_arr.RemoveAt(tmp_arr.Count - 2);
                                     tmp_arr.RemoveAt(tmp_arr.Count - 2);
