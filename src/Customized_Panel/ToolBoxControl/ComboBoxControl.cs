@@ -412,6 +412,9 @@ namespace Customized_Panel.ToolBoxControl
                 else
                 {
                     dataGridView_DataList.Rows.Clear();
+                    button_Up.Enabled = false;
+                    button_Down.Enabled = false;
+                    button_Remove.Enabled = false;
                     tmpObject.Option4 = "";
                 }
             }
@@ -479,8 +482,9 @@ namespace Customized_Panel.ToolBoxControl
 
         public void setShowTextVisible(bool IsVisible)
         {
-            checkBox_ShowText.Checked = false;
-            checkBox_ShowText.Visible = false;
+            if (!IsVisible)
+                checkBox_ShowText.Checked = false;
+            checkBox_ShowText.Visible = IsVisible;
         }
 
         private void button_Color_Click(object sender, EventArgs e)
