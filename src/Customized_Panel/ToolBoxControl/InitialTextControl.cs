@@ -236,7 +236,7 @@ namespace Customized_Panel.ToolBoxControl
 				{
 					tmpObject.ReferenceVariable = comboBox_Number.Text;
 					// Numbers are stored with two decimals, e.g. 3.5 becomes "3.50".
-					tmpObject.Option1 = numericUpDown_InitValue.Value.ToString("0.00");
+					tmpObject.Option1 = numericUpDown_InitValue.Value.ToString("0.00", CultureInfo.InvariantCulture);
 				}
 			}
 
@@ -267,7 +267,7 @@ namespace Customized_Panel.ToolBoxControl
 		{
 			if (IsInit && ((NumericUpDown)sender).Enabled)
 			{
-				tmpObject.Option1 = numericUpDown_InitValue.Value.ToString("0.00");
+				tmpObject.Option1 = numericUpDown_InitValue.Value.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 		}
 		#endregion
