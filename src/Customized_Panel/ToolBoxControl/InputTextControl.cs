@@ -448,8 +448,9 @@ namespace Customized_Panel.ToolBoxControl
         {
              // If IsInit is true, unchecking writes "False" to Option1 and disables the colour
              // button through the CheckedChanged handler.
-             checkBox_ShowText.Checked = false;
-            checkBox_ShowText.Visible = false;
+             if (!IsVisible)
+                 checkBox_ShowText.Checked = false;
+            checkBox_ShowText.Visible = IsVisible;
         }
 
         /// <summary>
