@@ -120,9 +120,12 @@ namespace Customized_Panel
         public int UsbReadData(IntPtr iHandle, ref Byte[] pData, UInt32 Length)
         {
             int Actual_Length = 0;
+            if (pData == null || pData.Length < Length) Array.Resize(ref pData, (int)Length);
+            Byte[] OneByte = null;
             for (; Length > 0; Length--)
             {
-                if (!GetUsbByte(iHandle, ref pData)) break;
+                if (!GetUsbByte(iHandle, ref OneByte)) break;
+                pData[Actual_Length] = OneByte[0];
                 Actual_Length++;
             }
             return Actual_Length;
@@ -169,6 +172,8 @@ namespace Customized_Panel
             // A 512-byte block is far below the ring size and refills happen only when the ring is
             // empty, so unread bytes are never overwritten.
             Byte[] BufTemp = new Byte[USB_BLOCK];
+            // Kept pinned while an overlapped read may still be writing into it.
+            GCHandle BufPin = GCHandle.Alloc(BufTemp, GCHandleType.Pinned);
             uint i;
             int nRetryTimes;
             bool Done;
@@ -248,6 +253,10 @@ namespace Customized_Panel
             catch 
             {
                 return false;
+            }
+            finally
+            {
+                BufPin.Free();
             }
         }
     }
