@@ -38,7 +38,7 @@ namespace dravaTor.Controls
             if (((destinationType == typeof(System.ComponentModel.Design.Serialization.InstanceDescriptor)) && (value is ToolGroup)))
             {
                 ToolGroup g = (ToolGroup)value;
-                System.Reflection.ConstructorInfo ci = typeof(System.Drawing.Point).GetConstructor(new Type[0]);
+                System.Reflection.ConstructorInfo ci = typeof(ToolGroup).GetConstructor(new Type[0]);
                 if (((ci != null)))
                 {
                     val = new System.ComponentModel.Design.Serialization.InstanceDescriptor(ci, new object[0]);
