@@ -389,14 +389,16 @@ namespace dravaTor.Controls
             this.Controls.Clear();
             if (_toolGroups.Count > 0)
             {
-                // Walks from last to first. Each AddGroup brings its panel to the front, which
+                // Walks from first to last. Each AddGroup brings its panel to the front, which
                 // sets the docking order.
-                for (int i = _toolGroups.Count - 1; i > -1; i += -1)
+                for (int i = 0; i < _toolGroups.Count; i++)
                 {
                     AddGroup(_toolGroups[i]);
                 }
             }
-            // Item rows are built only from Add events raised after this subscription.
+            // Items already in the collection get rows here; later additions come through Add events.
+            foreach (ToolItem item in _toolItems)
+                AddItem(item);
             _toolItems.CollectionChanged += _toolItems_CollectionChanged;
         }
 
