@@ -482,7 +482,8 @@ namespace Customized_Panel.MainView.Label
                     radioButton_FixedText.Checked = true;
                     // Only the fixed-text source puts the saved TextContent into the text box. For
                     // the other sources TextContent holds a variable name.
-                    textBox_TextContent.Text = ((LabelBarcodeObjectStructure)UndoRedo.GetObjectByID(ObjectID)).TextContent;
+                    textBox_TextContent.Text = ((LabelBarcodeObjectStructure)UndoRedo.GetObjectByID(ObjectID)).TextContent
+                        .Replace("\\[L]", "\n").Replace("\\[R]", "\r").Replace("\\[\"]", "\"");
                     // Every picker not used by the chosen source is reset to its first item.
                     // SelectedIndex 0 needs at least one item in each list, or
                     // ArgumentOutOfRangeException is thrown.
