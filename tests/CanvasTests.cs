@@ -223,6 +223,24 @@ namespace Tests
         }
 
         [Fact]
+        public void ZoomedLabel_ShowsARotatedBlockAtItsAnchor_AndMovesItByTheDragOverTheZoom()
+        {
+            Global.LabellRatio = 2;
+            var block = new LabelBlockObjectStructure(true)
+            {
+                ObjectType = (int)Tool.LabelBlock, ObjectLocation = new Point(300, 200).ToString(), ObjectSize = new Size(100, 60).ToString(),
+                Rotate = 180, Scalable = true, IsVisible = true
+            };
+            Open(1, block);
+            // At 180 degrees the anchor is the bottom-right corner: (300, 200) x 2 less the on-screen size.
+            Assert.Equal(new Rectangle(400, 280, 200, 120), View(block).Bounds);
+
+            Click(View(block), new Point(20, 20));
+            Drag(View(block), new Point(20, 20), new Size(30, 20));
+            Assert.Equal(new Point(315, 210).ToString(), Stored(block));
+        }
+
+        [Fact]
         public void DragOnAHandle_ResizesAsOneUndoStep()
         {
             var a = Shape(Tool.Rectangle, 10, 10, 50, 40);

@@ -6,9 +6,11 @@ using System.Text;
 using System.Windows.Forms;
 using Customized_Panel;
 using Customized_Panel.Global_Data;
+using Customized_Panel.Global_Data.Key;
 using Customized_Panel.Global_Data.ObjectStructure;
 using Xunit;
 using Tool = Customized_Panel.Global_Data.ViewObject.PaintToolType;
+using MainForm = Customized_Panel.Customized_Panel;
 
 namespace Tests
 {
@@ -45,6 +47,18 @@ namespace Tests
 
             Assert.Equal("Price 2", Stored(text).PreviewText);
             Assert.Equal("TEXT 10, 20, \"3\", 0, 2, 1, 0, \"Price 2\"\r\n", Encoding.UTF8.GetString(Stored(text).ToTSPLCommand()));
+
+            // A quote is sent escaped once, also after the text is reopened and OK pressed again (on a canvas
+            // rebuilt from the state each time, as the program's reload builds it).
+            ((MainForm)Program.MainForm).initLoadPanel();
+            UiHelpers.EditOnCanvas(text, f =>
+            {
+                Reflect.Field<TextBox>(f, "textBox_TextContent").Text = "Say \"hi\"";
+                Reflect.Click(f, "button_OK_Click");
+            });
+            ((MainForm)Program.MainForm).initLoadPanel();
+            UiHelpers.EditOnCanvas(text, f => Reflect.Click(f, "button_OK_Click"));
+            Assert.Equal("TEXT 10, 20, \"3\", 0, 2, 1, 0, \"Say \\[\"]hi\\[\"]\"\r\n", Encoding.UTF8.GetString(Stored(text).ToTSPLCommand()));
         }
 
         [Fact]

@@ -54,6 +54,25 @@ namespace Tests
         }
 
         [Fact]
+        public void CounterDeleteButton_RemovesAnAddedCounter_NotOneOfTheFirstFive()
+        {
+            NewProject();
+            var form = new InitializeVar();
+            var grid = Reflect.Field<DataGridView>(form, "dataGridView_COUNTER_List");
+            var names = Reflect.Field<ComboBox>(form, "comboBox_COUNTER_VAR");
+            Reflect.Click(form, "button_COUNTER_Add_Click");
+            Assert.Equal("@5", grid.Rows[5].Cells[0].Value);
+
+            // The delete cells of rows 5 and 0 clicked as the grid raises it.
+            int delete = grid.Columns["Column_COUNTER_Delete"].Index;
+            foreach (int row in new[] { 5, 0 })
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(delete, row) });
+            Assert.Equal(5, grid.Rows.Count);
+            Assert.Equal("@0", grid.Rows[0].Cells[0].Value);
+            Assert.Equal("@5", names.Items[0]);
+        }
+
+        [Fact]
         public void BASText_LandsInItsSlot()
         {
             NewProject();

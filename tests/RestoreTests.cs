@@ -57,9 +57,10 @@ namespace Tests
         public void Expressions_AreEvaluatedBeforeTheObjectIsBuilt()
         {
             var label = Restore("N = 4\r\nCLS\r\nTEXT 10, 10, \"3\", 0, 1, 1, STR$(1+2)\r\n" +
-                                "TEXT 10, N + 30, \"3\", 0, 1, 1, \"A\" + LEFT$(\"BCD\", 2)\r\n");
+                                "TEXT 10, N + 30, \"3\", 0, 1, 1, \"A\" + LEFT$(\"BCD\", 2)\r\n" +
+                                "TEXT 10, 60, \"3\", 0, 1, 1, STR$(STRCOMP(\"a\", \"b\")) + MID$(\"abcd\", 1, 4) + STR$(INSTR(2, \"abc\", \"x\"))\r\n");
 
-            Assert.Equal(new[] { "3", "ABC" }, label.Objects.Cast<LabelTextObjectStructure>().Select(t => t.TextContent));
+            Assert.Equal(new[] { "3", "ABC", "-1abcd0" }, label.Objects.Cast<LabelTextObjectStructure>().Select(t => t.TextContent));
             Assert.Equal("{X=10,Y=34}", label.Objects[1].ObjectLocation);
         }
 
