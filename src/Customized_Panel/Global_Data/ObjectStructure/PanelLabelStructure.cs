@@ -846,11 +846,11 @@ namespace Customized_Panel.Global_Data.ObjectStructure
                         case (int)SupportedBarcode.TLC39:
                             // Option4 holds a "narrow:wide" pair. Each part is multiplied by
                             // Option5, so "2:5" with Option5 = 3 gives 6 and 15.
-                            string[] option3_1 = ((LabelBarcodeObjectStructure)Objects[i]).Option4.Split(':');
+                            string[] narrowWide = ((LabelBarcodeObjectStructure)Objects[i]).Option4.Split(':');
                             if (TSPLLIB.TSPL_TLC39(buf, ref w, ref h, 
                                                    Convert.ToInt32(((LabelBarcodeObjectStructure)Objects[i]).Option3, CultureInfo.InvariantCulture),
-                                                   Convert.ToInt32(option3_1[0], CultureInfo.InvariantCulture) * Convert.ToInt32(((LabelBarcodeObjectStructure)Objects[i]).Option5, CultureInfo.InvariantCulture),
-                                                   Convert.ToInt32(option3_1[1], CultureInfo.InvariantCulture) * Convert.ToInt32(((LabelBarcodeObjectStructure)Objects[i]).Option5, CultureInfo.InvariantCulture),
+                                                   Convert.ToInt32(narrowWide[0], CultureInfo.InvariantCulture) * Convert.ToInt32(((LabelBarcodeObjectStructure)Objects[i]).Option5, CultureInfo.InvariantCulture),
+                                                   Convert.ToInt32(narrowWide[1], CultureInfo.InvariantCulture) * Convert.ToInt32(((LabelBarcodeObjectStructure)Objects[i]).Option5, CultureInfo.InvariantCulture),
                                                    Convert.ToInt32(((LabelBarcodeObjectStructure)Objects[i]).Option1, CultureInfo.InvariantCulture),
                                                    Convert.ToInt32(((LabelBarcodeObjectStructure)Objects[i]).Option2, CultureInfo.InvariantCulture), content) == 0)
                             {
@@ -1020,9 +1020,9 @@ namespace Customized_Panel.Global_Data.ObjectStructure
                             // form leaves both at 0. Y is passed before X.
                             if (((LabelBarcodeObjectStructure)Objects[i]).Option1.Contains(" x "))
                             {
-                                string[] option11 = ((LabelBarcodeObjectStructure)Objects[i]).Option1.Split('x');
-                                X = Convert.ToInt32(option11[0], CultureInfo.InvariantCulture);
-                                Y = Convert.ToInt32(option11[1], CultureInfo.InvariantCulture);
+                                string[] rowsCols = ((LabelBarcodeObjectStructure)Objects[i]).Option1.Split('x');
+                                X = Convert.ToInt32(rowsCols[0], CultureInfo.InvariantCulture);
+                                Y = Convert.ToInt32(rowsCols[1], CultureInfo.InvariantCulture);
                             }
                             if (TSPLLIB.TSPL_DMATRIX(buf, ref w, ref h,
                                                      Convert.ToInt32(((LabelBarcodeObjectStructure)Objects[i]).Option2, CultureInfo.InvariantCulture),
