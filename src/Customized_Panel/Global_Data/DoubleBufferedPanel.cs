@@ -1466,17 +1466,17 @@ namespace Customized_Panel.Global_Data
             // before drawing and inverting again afterwards makes the bitmap stack like the canvas
             // and then restores the original order. Both calls must stay paired.
             InvertZOrderOfControls(this);
-            Bitmap H = new Bitmap(this.Width, this.Height);
-            this.DrawToBitmap(H, new Rectangle(0, 0, this.Width, this.Height));
-            DrawChildrenToBitmap(H);
+            Bitmap capture = new Bitmap(this.Width, this.Height);
+            this.DrawToBitmap(capture, new Rectangle(0, 0, this.Width, this.Height));
+            DrawChildrenToBitmap(capture);
             // The capture is reduced to 1 bit per pixel for the monochrome preview. The 32bpp
             // intermediate is disposed here, and the caller owns the returned bitmap.
-            Bitmap a2 = H.Clone(new Rectangle(0, 0, H.Width, H.Height), PixelFormat.Format1bppIndexed);
-            H.Dispose();
+            Bitmap monochrome = capture.Clone(new Rectangle(0, 0, capture.Width, capture.Height), PixelFormat.Format1bppIndexed);
+            capture.Dispose();
             GC.Collect();
             InvertZOrderOfControls(this);
             this.ResumeLayout();
-            return a2;
+            return monochrome;
         }
 
         public Bitmap GetPanelImg()
@@ -1486,12 +1486,12 @@ namespace Customized_Panel.Global_Data
             InvertZOrderOfControls(this);
             // Unlike GetPreviewImg, this keeps full 24-bit colour and returns the capture
             // directly. The caller must dispose it.
-            Bitmap H = new Bitmap(this.Width, this.Height, PixelFormat.Format24bppRgb);
-            this.DrawToBitmap(H, new Rectangle(0, 0, this.Width, this.Height));
-            DrawChildrenToBitmap(H);
+            Bitmap capture = new Bitmap(this.Width, this.Height, PixelFormat.Format24bppRgb);
+            this.DrawToBitmap(capture, new Rectangle(0, 0, this.Width, this.Height));
+            DrawChildrenToBitmap(capture);
             InvertZOrderOfControls(this);
             this.ResumeLayout();
-            return H;
+            return capture;
         }
 
         /// <summary>
