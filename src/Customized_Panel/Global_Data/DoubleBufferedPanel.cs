@@ -1300,7 +1300,7 @@ namespace Customized_Panel.Global_Data
             ToolBoxObjectStructure t = new ToolBoxObjectStructure(true);
             // 900 is the object type shared by all toolbox items. The Tag string decides the
             // subtype and defaults, and an unknown tag keeps only the generic 80 x 40 button.
-            t.ObjectType = 900;
+            t.ObjectType = Parameter.TouchType;
             t.ObjectSize = new Size(80, 40).ToString();
             t.ObjectLocation = new Point(Convert.ToInt32(p.X / Ratio, CultureInfo.InvariantCulture), Convert.ToInt32(p.Y / Ratio, CultureInfo.InvariantCulture)).ToString();
             t.TextContent = item.Tag;
