@@ -204,15 +204,11 @@ namespace Customized_Panel.MainView.Label
 			{
 				array = array.Concat(UndoRedo.GetCurrentState().GetCOUNTERInitCommand()).ToArray();
 			}
-			byte[] array2 = array.Concat(UndoRedo.GetCurrentState().Labels[Global.CurrentLabelIndex].GetLabelCommand()).ToArray();
-			Encoding uTF = Encoding.UTF8;
-			decimal value = numericUpDown_Sets.Value;
-			string arg = value.ToString();
-			value = numericUpDown_Copies.Value;
+			array = array.Concat(UndoRedo.GetCurrentState().Labels[Global.CurrentLabelIndex].GetLabelCommand()).ToArray();
 			// The PRINT line always comes last, after the label body. Sets 2 and Copies 3 give
 			// "PRINT 2, 3\r\n". Both spinners are limited to 1..999999999, so neither value is
 			// ever zero.
-			array = array2.Concat(uTF.GetBytes($"PRINT {arg}, {value}\r\n")).ToArray();
+			array = array.Concat(Encoding.UTF8.GetBytes($"PRINT {numericUpDown_Sets.Value}, {numericUpDown_Copies.Value}\r\n")).ToArray();
 			if (check_printtofile.Checked)
 			{
 				SaveFileDialog saveFileDialog = new SaveFileDialog();
