@@ -113,18 +113,9 @@ namespace Customized_Panel
             {
                 // This marks the finished undo step. A fresh copy state is then started for
                 // whatever is edited next.
-                if (Global.CurrentShow == 0)
-                {
-                    Global_Data.UndoRedo.GetCurrentState().Panels[Global.CurrentPanelIndex].SetStateDescription(4);
-                    ((Customized_Panel)Global_Data.Key.Program.MainForm).UpdateCurrentPanel(false);
-                    Global_Data.UndoRedo.GetCurrentState().Panels[Global.CurrentPanelIndex].AddCopyState();
-                }
-                else
-                {
-                    Global_Data.UndoRedo.GetCurrentState().Labels[Global.CurrentLabelIndex].SetStateDescription(4);
-                    ((Customized_Panel)Global_Data.Key.Program.MainForm).UpdateCurrentPanel(false);
-                    Global_Data.UndoRedo.GetCurrentState().Labels[Global.CurrentLabelIndex].AddCopyState();
-                }
+                Global_Data.UndoRedo.CurrentPage.SetStateDescription(4);
+                ((Customized_Panel)Global_Data.Key.Program.MainForm).UpdateCurrentPanel(false);
+                Global_Data.UndoRedo.CurrentPage.AddCopyState();
                 base.DialogResult = DialogResult.OK;
                 base.Close();
             }

@@ -79,7 +79,10 @@ namespace Customized_Panel.Global_Data
             get { return state.BASFiles; }
         }
 
-        private static PanelLabelStructure CurrentPage
+        /// <summary>
+        /// The page shown now: the current panel or the current label.
+        /// </summary>
+        public static PanelLabelStructure CurrentPage
         {
             get
             {
