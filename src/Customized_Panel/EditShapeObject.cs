@@ -122,16 +122,7 @@ namespace Customized_Panel
                     // example, location (10,20) and size (30,0) give (40,20).
                     this.textBox_P2XOrWidth.Text = (P1.X + S.Width).ToString();
                     this.textBox_P2YOrHeight.Text = (P1.Y + S.Height).ToString();
-                    if (((ObjectStructure.ShapeObjectStructure)Global_Data.UndoRedo.GetObjectByID(ObjectID)).MouseVector == 2)
-                    {
-                        this.textBox_Y.Text = (P1.Y + S.Height).ToString();
-                        this.textBox_P2YOrHeight.Text = P1.Y.ToString();
-                    }
-                    else if (((ObjectStructure.ShapeObjectStructure)Global_Data.UndoRedo.GetObjectByID(ObjectID)).MouseVector == 6)
-                    {
-                        this.textBox_X.Text = (P1.X + S.Width).ToString();
-                        this.textBox_P2XOrWidth.Text = P1.X.ToString();
-                    }
+                    ShowLineEndsAsDrawn();
                 }
                 else
                 {
@@ -200,18 +191,7 @@ namespace Customized_Panel
                         this.textBox_P2XOrWidth.Text = ((P1.X + S.Width) / _DPI).ToString(DecimalFormatType);
                         this.textBox_P2YOrHeight.Text = ((P1.Y + S.Height) / _DPI).ToString(DecimalFormatType);
                     }
-                    if (((ObjectStructure.ShapeObjectStructure)Global_Data.UndoRedo.GetObjectByID(ObjectID)).MouseVector == 2)
-                    {
-                        string Y2 = this.textBox_P2YOrHeight.Text;
-                        this.textBox_P2YOrHeight.Text = this.textBox_Y.Text;
-                        this.textBox_Y.Text = Y2;
-                    }
-                    else if (((ObjectStructure.ShapeObjectStructure)Global_Data.UndoRedo.GetObjectByID(ObjectID)).MouseVector == 6)
-                    {
-                        string X2 = this.textBox_P2XOrWidth.Text;
-                        this.textBox_P2XOrWidth.Text = this.textBox_X.Text;
-                        this.textBox_X.Text = X2;
-                    }
+                    ShowLineEndsAsDrawn();
                 }
                 else
                 {
@@ -427,6 +407,27 @@ namespace Customized_Panel
             this.Close();
         }
         #endregion
+
+        /// <summary>
+        /// The boxes are filled from the top-left corner and the far corner of the line's box. A
+        /// line drawn up-right (2) or down-left (6) runs along the other diagonal, so its two Y
+        /// (2) or two X (6) values are swapped.
+        /// </summary>
+        private void ShowLineEndsAsDrawn()
+        {
+            if (((ObjectStructure.ShapeObjectStructure)Global_Data.UndoRedo.GetObjectByID(ObjectID)).MouseVector == 2)
+            {
+                string Y2 = this.textBox_P2YOrHeight.Text;
+                this.textBox_P2YOrHeight.Text = this.textBox_Y.Text;
+                this.textBox_Y.Text = Y2;
+            }
+            else if (((ObjectStructure.ShapeObjectStructure)Global_Data.UndoRedo.GetObjectByID(ObjectID)).MouseVector == 6)
+            {
+                string X2 = this.textBox_P2XOrWidth.Text;
+                this.textBox_P2XOrWidth.Text = this.textBox_X.Text;
+                this.textBox_X.Text = X2;
+            }
+        }
 
         /// <summary>
         /// One handler serves all four text boxes. All four boxes are checked, for whole numbers
