@@ -93,9 +93,7 @@ namespace Customized_Panel
                                 TimeWaitingDialog.ProgressFinished = true;
                                 return;
                             }
-                            int DataLength;
-                            if (!int.TryParse(Encoding.UTF8.GetString(MainView.Label.TSPLParser.SubByteArray(n, start + 1, end - 1)), NumberStyles.Integer, CultureInfo.InvariantCulture, out DataLength))
-                                DataLength = -1;
+                            int DataLength = DataLengthBetween(n, start, end);
                             if (DataLength < 0 || (long)end + DataLength > n.Length - 1)
                             {
                                 Global_Data.MessageBoxEx.Show(this, Global.language_data["Invalid Data!"].ToString());
@@ -121,9 +119,7 @@ namespace Customized_Panel
                                 TimeWaitingDialog.ProgressFinished = true;
                                 return;
                             }
-                            int DataLength;
-                            if (!int.TryParse(Encoding.UTF8.GetString(MainView.Label.TSPLParser.SubByteArray(n, start + 1, end - 1)), NumberStyles.Integer, CultureInfo.InvariantCulture, out DataLength))
-                                DataLength = -1;
+                            int DataLength = DataLengthBetween(n, start, end);
                             if (DataLength < 0 || (long)end + DataLength > n.Length - 1)
                             {
                                 Global_Data.MessageBoxEx.Show(this, Global.language_data["Invalid Data!"].ToString());
@@ -190,6 +186,18 @@ namespace Customized_Panel
             ((Customized_Panel)Global_Data.Key.Program.MainForm).UpdateCurrentPanel(false);
             TimeWaitingDialog.ProgressFinished = true;
             GC.Collect();
+        }
+
+        /// <summary>
+        /// The data length written between the commas at start and end; -1 when it is not a whole
+        /// number.
+        /// </summary>
+        private static int DataLengthBetween(byte[] n, int start, int end)
+        {
+            int DataLength;
+            if (!int.TryParse(Encoding.UTF8.GetString(MainView.Label.TSPLParser.SubByteArray(n, start + 1, end - 1)), NumberStyles.Integer, CultureInfo.InvariantCulture, out DataLength))
+                DataLength = -1;
+            return DataLength;
         }
 
         public int CountByteQuote(byte[] barr)
