@@ -44,6 +44,7 @@ namespace Tests
             Point at = canvas.PointToScreen(new Point(20, 30));
             typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(canvas, new object[] { new DragEventArgs(new DataObject(item), 0, at.X, at.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
+            UiHelpers.Settle();
             return (ToolBoxObjectStructure)UndoRedo.GetCurrentState().Panels[0].Objects.Single();
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -22,7 +23,23 @@ namespace Tests
         {
             var form = Create(show);
             Reflect.Click(form, "Customized_Panel_Load");
+            Settle();
             return form;
+        }
+
+        /// <summary>
+        /// Pumps messages until the canvas rebuilds that the main form runs in the background
+        /// (UpdateCurrentPanel) have landed, so that no test builds or draws a canvas beside them.
+        /// </summary>
+        public static void Settle()
+        {
+            var form = Program.MainForm as MainForm;
+            for (int i = 0; form != null && i < 1000 && (Reflect.Field<BackgroundWorker>(form, "bw")?.IsBusy == true || Reflect.Field<Stack<BackgroundWorker>>(form, "backgroundWorkers_stack").Count > 0); i++)
+            {
+                System.Threading.Thread.Sleep(10);
+                Application.DoEvents();
+            }
+            Application.DoEvents();
         }
 
         /// <summary>The main form started and shown as Program.Main starts it.</summary>
@@ -43,6 +60,7 @@ namespace Tests
         /// <summary>The language table and a main form that is Program.MainForm, with page 0 of tab show current at 100 %.</summary>
         static MainForm Create(int show)
         {
+            Settle();
             MainForm.load_language();
             MainForm.process_language();
             var form = new MainForm();
@@ -106,9 +124,11 @@ namespace Tests
                     f.Close();
                 }
             };
+            Settle();
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            Settle();
             if (failed != null)
                 throw failed;
             return seen;
