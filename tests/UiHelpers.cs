@@ -102,7 +102,11 @@ namespace Tests
                         continue;
                     if (f.GetType().Name == "DialogForm")
                     {
-                        // Mono's FileDialog form: type the name, press Save or Open.
+                        // Mono's FileDialog form, once the thread that reads its folder (and posts to the form) has ended:
+                        // type the name, press Save or Open.
+                        Control view = AllControls(f).First(c => c.GetType().Name == "MWFFileView");
+                        if (Reflect.Field<System.Threading.Thread>(Reflect.Field<object>(view, "vfs"), "worker")?.IsAlive == true)
+                            continue;
                         AllControls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
                         AllControls(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open").PerformClick();
                         continue;
