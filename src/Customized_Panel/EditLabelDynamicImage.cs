@@ -52,8 +52,6 @@ namespace Customized_Panel
             }
 
             string format1 = "0.##";
-            if (CultureInfo.CurrentCulture.Equals(CultureInfo.GetCultureInfo("ru-RU")))
-                format1 = "0.##";
             Console.WriteLine("The current culture is {0}, {1}", CultureInfo.CurrentCulture.Name, format1);
             if (UndoRedo.GetCurrentState().LabelUnit.Equals("mm"))
             {

@@ -156,9 +156,6 @@ namespace Customized_Panel
                 this.label_Unit3.Text = Global_Data.UndoRedo.GetCurrentState().LabelUnit;
                 this.label_Unit4.Text = Global_Data.UndoRedo.GetCurrentState().LabelUnit;
                 String DecimalFormatType = "0.##";
-                if (CultureInfo.CurrentCulture.Equals(CultureInfo.GetCultureInfo("ru-RU"))) {
-                    DecimalFormatType = "0.##";
-                }
                 Console.WriteLine("The current culture is {0}, {1}", CultureInfo.CurrentCulture.Name, DecimalFormatType);
                 
                 if (Global_Data.UndoRedo.GetObjectByID(ObjectID).ObjectType.Equals(0))

@@ -92,10 +92,6 @@ namespace Customized_Panel.MainView.Label
             comboBox_Alignment.Text = ((Global_Data.ObjectStructure.LabelBlockObjectStructure)UndoRedo.GetObjectByID(ObjectID)).Alignment.ToString();
 
             string dspformat = "0.##";
-            if (CultureInfo.CurrentCulture.Equals(CultureInfo.GetCultureInfo("ru-RU")))
-            {
-                dspformat = "0.##";
-            }
             Console.WriteLine("The current culture is {0}, {1}", CultureInfo.CurrentCulture.Name, dspformat);
             // Any unit other than "mm" is treated as inches. Stored values are printer dots, so mm
             // = dots / DPI * 25.4. For example, 100 dots at 203 DPI gives 100 / 203 * 25.4 =

@@ -127,7 +127,6 @@ namespace Customized_Panel.MainView.Label
             comboBox_Alignment.Text = ((LabelTextObjectStructure) UndoRedo.GetObjectByID(ObjectID)).Alignment.ToString();
 
             var decimalPlace = "0.##";
-            if (CultureInfo.CurrentCulture.Equals(CultureInfo.GetCultureInfo("ru-RU"))) decimalPlace = "0.##";
             if (UndoRedo.GetCurrentState().LabelUnit.Equals("mm"))
             {
                 var position =
