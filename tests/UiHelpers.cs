@@ -45,12 +45,6 @@ namespace Tests
         /// <summary>The main form started and shown as Program.Main starts it.</summary>
         public static MainForm StartForm()
         {
-            // Canvases that forms of earlier tests still build land first, so they can't replace this one's.
-            for (int i = 0; i < 20; i++)
-            {
-                System.Threading.Thread.Sleep(50);
-                Application.DoEvents();
-            }
             var form = Create(0);
             form.Show();
             Application.DoEvents();
