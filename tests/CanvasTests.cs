@@ -156,6 +156,21 @@ namespace Tests
         }
 
         [Fact]
+        public void ShapeTool_BorderWidthBox_KeepsTheLastWidthWhileItIsRetyped()
+        {
+            Open(0);
+            var width = Reflect.Field<RibbonUpDown>(form, "ribbonUpDown_Width");
+            width.TextBoxText = "3";
+            width.TextBoxText = "";
+            Reflect.Call(form, "ribbonUpDown_Width_UpButtonClicked", width, null);
+            Assert.Equal("4", width.TextBoxText);
+            DoubleBufferedPanel.currentType = Tool.Rectangle;
+            DragCanvas(10, 10, 110, 50);
+            width.TextBoxText = "1";
+            Assert.Equal(4, ((ShapeObjectStructure)Page.Objects.Single()).BorderWidth);
+        }
+
+        [Fact]
         public void Click_SelectsOneObject_CtrlClickAddsOne()
         {
             var a = Shape(Tool.Rectangle, 10, 10, 50, 40);

@@ -43,6 +43,8 @@ namespace Tests
             Reflect.Click(form, "button_VAL_Add_Click");
             Reflect.Field<TextBox>(form, "textBox_STR_Value").Text = "Zürich";
             Reflect.Click(form, "button_STR_Add_Click");
+            Reflect.Field<TextBox>(form, "textBox_FORMULA_Value").Text = "MID$(STR5$,1,3)";
+            Reflect.Click(form, "button_FORMULA_Add_Click");
             Reflect.Click(form, "button_OK_Click");
 
             State state = UndoRedo.GetCurrentState();
@@ -51,6 +53,7 @@ namespace Tests
             Assert.Equal(12.5m, decimal.Parse(value));
             Assert.Contains("VAL7 = " + value + "\r\n", Encoding.UTF8.GetString(state.GetVALInitCommand()));
             Assert.Contains("STR5$ = \"Zürich\"\r\n", Encoding.UTF8.GetString(state.GetSTRInitCommand()));
+            Assert.Contains("FORMULA5$ = MID$(STR5$,1,3)\r\n", Encoding.UTF8.GetString(state.GetFORMULAInitCommand()));
         }
 
         [Fact]

@@ -58,10 +58,12 @@ namespace Tests
         {
             var label = Restore("N = 4\r\nCLS\r\nTEXT 10, 10, \"3\", 0, 1, 1, STR$(1+2)\r\n" +
                                 "TEXT 10, N + 30, \"3\", 0, 1, 1, \"A\" + LEFT$(\"BCD\", 2)\r\n" +
-                                "TEXT 10, 60, \"3\", 0, 1, 1, STR$(STRCOMP(\"a\", \"b\")) + MID$(\"abcd\", 1, 4) + STR$(INSTR(2, \"abc\", \"x\"))\r\n");
+                                "TEXT 10, 60, \"3\", 0, 1, 1, STR$(STRCOMP(\"a\", \"b\")) + MID$(\"abcd\", 1, 4) + STR$(INSTR(2, \"abc\", \"x\"))\r\n" +
+                                "N = 3\r\nTEXT 10, 2 + N * 10, \"3\", 0, 1, 1, \"D\"\r\n");
 
-            Assert.Equal(new[] { "3", "ABC", "-1abcd0" }, label.Objects.Cast<LabelTextObjectStructure>().Select(t => t.TextContent));
+            Assert.Equal(new[] { "3", "ABC", "-1abcd0", "D" }, label.Objects.Cast<LabelTextObjectStructure>().Select(t => t.TextContent));
             Assert.Equal("{X=10,Y=34}", label.Objects[1].ObjectLocation);
+            Assert.Equal("{X=10,Y=32}", label.Objects[3].ObjectLocation);
         }
 
         [Fact]

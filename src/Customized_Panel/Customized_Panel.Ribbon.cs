@@ -938,12 +938,10 @@ namespace Customized_Panel
             if (e.Cancelled)
             {
                 Console.WriteLine("Cancel");
-                return;
             }
             else if (e.Error != null)
             {
                 Console.WriteLine("Error: " + e.Error.ToString());
-                return;
             }
             else
             {
@@ -952,8 +950,8 @@ namespace Customized_Panel
             }
 
             // Pops the most recent queued worker, starts it, and clears the rest, so only the
-            // latest request is rebuilt. This step is reached only after a successful run, because
-            // the cancelled and error branches return before it.
+            // latest request is rebuilt. A cancelled or failed run shows nothing, but still hands
+            // on to the queue, so later requests are not left waiting behind it.
             if (backgroundWorkers_stack.Count > 0)
             {
                 bw = backgroundWorkers_stack.Pop();

@@ -402,23 +402,25 @@ namespace Customized_Panel
 
         private void ribbonUpDown_Width_DownButtonClicked(object sender, MouseEventArgs e)
         {
-            // The width never goes below 1 through this button. Text that is not numeric throws
-            // here.
-            if (Convert.ToInt32(ribbonUpDown_Width.TextBoxText) > 1)
-                ribbonUpDown_Width.TextBoxText = "" + (Convert.ToInt32(ribbonUpDown_Width.TextBoxText) - 1);
+            // The width never goes below 1 through this button. It steps from the last width
+            // the box held as a number, so an empty or non-numeric box steps from that.
+            if (PenBorderWidth > 1)
+                ribbonUpDown_Width.TextBoxText = "" + (PenBorderWidth - 1);
         }
 
         private void ribbonUpDown_Width_UpButtonClicked(object sender, MouseEventArgs e)
         {
             // The upward step has no upper bound.
-            ribbonUpDown_Width.TextBoxText = "" + (Convert.ToInt32(ribbonUpDown_Width.TextBoxText) + 1);
+            ribbonUpDown_Width.TextBoxText = "" + (PenBorderWidth + 1);
         }
 
         private void ribbonUpDown_Width_TextBoxTextChanged(object sender, EventArgs e)
         {
-            // The text is parsed with the invariant culture. Non-numeric text, for example text
-            // typed directly into the box, throws FormatException.
-            PenBorderWidth = Convert.ToInt32(ribbonUpDown_Width.TextBoxText, System.Globalization.CultureInfo.InvariantCulture);
+            // The text is parsed with the invariant culture. Text that is empty or not a whole
+            // number, for example while the box is retyped, leaves the width as it was.
+            int width;
+            if (int.TryParse(ribbonUpDown_Width.TextBoxText, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out width))
+                PenBorderWidth = width;
         }
 
         private void ribbonColorChooser_Click(object sender, EventArgs e)

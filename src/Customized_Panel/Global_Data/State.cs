@@ -253,9 +253,10 @@ namespace Customized_Panel.Global_Data
                 // An empty formula is skipped entirely rather than sent as an empty assignment.
                 if (!FORMULA[i].Value.Equals(""))
                 {
-                    // Commas become dots, so a decimal written as 1,5 reaches the printer as 1.5.
-                    // This also affects commas used for other purposes inside the formula.
-                    returnString += FORMULA[i].Var + " = " + FORMULA[i].Value.Replace(",", ".") + "\r\n";
+                    // A comma between two digits outside brackets becomes a dot, so a decimal
+                    // written as 1,5 reaches the printer as 1.5, while the commas between a
+                    // function's arguments, as in MID$(STR0$,1,3), stay.
+                    returnString += FORMULA[i].Var + " = " + System.Text.RegularExpressions.Regex.Replace(FORMULA[i].Value, @"(?<=\d),(?=\d)(?![^(]*\))", ".") + "\r\n";
                 }
             }
             return Encoding.UTF8.GetBytes(returnString);

@@ -26,6 +26,8 @@ namespace dravaTor.Controls
         {
             var svc = (System.Windows.Forms.Design.IWindowsFormsEditorService)provider.GetService(typeof(System.Windows.Forms.Design.IWindowsFormsEditorService));
             ListBox _lb = new ListBox();
+            // Each row shows the group's caption.
+            _lb.DisplayMember = "Caption";
 
             foreach (ToolGroup tg in ToolBox.Groups())
             {

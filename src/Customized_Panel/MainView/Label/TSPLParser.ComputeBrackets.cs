@@ -29,8 +29,9 @@ namespace Customized_Panel.MainView.Label
                 {
 
                     // Multiplication and division are folded in the same left-to-right pass as
-                    // addition and subtraction, in the order the tokens appear. For example, 2 + 3
-                    // * 4 folds 2 + 3 first and gives 20, not 14.
+                    // addition and subtraction, but a sign whose right operand is followed by * or
+                    // / waits until that product is folded. For example, 2 + 3 * 4 folds 3 * 4
+                    // first and gives 14.
                     if (IsMatch(op_md, tmp_arr[i][0]))
                     {
                         // The operands go to IsNumeric after replaceByVar, as in the plus and
@@ -50,9 +51,9 @@ namespace Customized_Panel.MainView.Label
                             tmp_arr.RemoveAt(i + 1);
                             tmp_arr.RemoveAt(i - 1);
                             // Three tokens have collapsed into one at i - 1, so the index steps
-                            // back and the next iteration looks at the token that followed the
-                            // operand.
-                            i--;
+                            // back and the next iteration looks again at the token before it, a
+                            // sign that may have waited for this product.
+                            i -= 3;
                         }
                         else
                         {
@@ -61,7 +62,7 @@ namespace Customized_Panel.MainView.Label
                             return;
                         }
                     }
-                    else if (IsMatch(op_pm, tmp_arr[i][0]) && tmp_arr[i].Length == 1)
+                    else if (IsMatch(op_pm, tmp_arr[i][0]) && tmp_arr[i].Length == 1 && !(i + 2 < tmp_arr.Count && IsMatch(op_md, tmp_arr[i + 2][0])))
                     {
                         // The length check lets only a bare sign act as an operator here. Tokens
                         // such as "-5" keep their sign as part of the number.

@@ -1434,9 +1434,8 @@ namespace Customized_Panel.MainView.Label
                     if (!global::Customized_Panel.Global.IsNumeric(tmp_arr[2])) { return sl; }
 
                 }
-                // Hashtable.Add throws if the name is already present, so a name can be assigned
-                // only once until the table is cleared.
-                parameterTable.Add(tmp_arr[0], tmp_arr[2]);
+                // A name assigned again takes the new value.
+                parameterTable[tmp_arr[0]] = tmp_arr[2];
             }
 
             return sl;
